@@ -8,7 +8,6 @@
  * escaped, fill default feedback names, and finally record desVersion. SelectControlbox is
  * separate: it reads the reference library's control-box models into a static port dictionary.
  */
-using EncryDec;
 using System;
 using System.Collections.Generic;
 using System.Data;

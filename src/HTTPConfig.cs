@@ -302,7 +302,7 @@ namespace Database_Generator
             if (!bCheckJsonFormat)
             {
                 // Use isCmdValid function to check             
-                pic.Visible = !ser.isCmdValid(cmd, ref errorMsg, isHTTP: true);
+                pic.Visible = !ser.isCmdValid(cmd, ref errorMsg, bIsHTTP: true);
             }
             else
             {

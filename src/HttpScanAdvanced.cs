@@ -16,7 +16,7 @@ using System.Runtime.InteropServices;
 using System.Security.Policy;
 using System.Text;
 using System.Windows.Forms;
-using Database_Generator.DataBase_Generator;
+using DataBase_Generator;
 using Database_Generator.DataModel;
 using Database_Generator.Helper;
 using Database_Generator.Properties;

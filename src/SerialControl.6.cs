@@ -1,5 +1,4 @@
 using Database_Generator.DataModel;
-using Database_Generator.ImportDatabase;
 using Database_Generator.Properties;
 using Newtonsoft.Json.Linq;
 using System;
@@ -12,7 +11,6 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using Database_Generator.Helper;
-using Database_Generator.Model;
 using DataBase_Generator;
 
 namespace Database_Generator
@@ -293,7 +291,7 @@ namespace Database_Generator
                 SetTestButtonMode(e.RowIndex, false);
                 if (dataGridView.CurrentCell.EditedFormattedValue.ToString() != "")
                 {
-                    dataGridView.CurrentCell.Value = dataGridView.CurrentCell.EditedFormattedValue.ToString().CmdSpace("HEX");
+                    dataGridView.CurrentCell.Value = FormatUtils.CmdSpace(dataGridView.CurrentCell.EditedFormattedValue.ToString(), "HEX");
                     if (!Helper.FormatUtils.IsCmdValid(dataGridView.CurrentCell.EditedFormattedValue.ToString(), "HEX", ref errorMsg))
                     {
                         this.errorMsg = errorMsg;

@@ -7,8 +7,7 @@ using Database_Generator.EditMessages;
 using Database_Generator.DataModel;
 using System.Threading;
 using static Database_Generator.GlobalHelper;
-using static Database_Generator.DataBase_Generator;
-using Database_Generator.EditCommand;
+using DataBase_Generator;
 
 namespace Database_Generator
 {

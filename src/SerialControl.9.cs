@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Database_Generator.Forms;
 using DataBase_Generator;
 
 namespace Database_Generator
@@ -26,7 +25,9 @@ namespace Database_Generator
             NONE = 0,
             MODIFIED = 1,
             NEW = 2,
-            NEED_SERIAL_NUMBER = 3
+            NEED_SERIAL_NUMBER = 3,
+            LOADED = 4,
+            UNMODIFIED = LOADED
         };
 
         public static bool IsTextChanged = true;

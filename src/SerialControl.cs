@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using DataBase_Generator;
-using DataBase_Generator.SubProtocol;
 using Database_Generator.DataModel;
 using Newtonsoft.Json.Linq;
 
@@ -233,7 +232,7 @@ namespace Database_Generator
                 if (!isEndEdit)
                 {
                     setTitleEvent();
-                    ChangeTextBox("[]", true, 1);
+                    ChangeTextBox("[]", true, 1, false);
 
                 }
             }
@@ -402,7 +401,7 @@ namespace Database_Generator
                 cell.Enabled = inputFunctionNameDlg.AutoLearnMode;
                 cell.TextFont = new System.Drawing.Font("Microsoft Sans Serif", 9); ;
                 this.IsEdit = true; 
-                SetTestButtonMode(index);
+                SetTestButtonMode(index, false);
             }
             this.dataGridView.Rows[index].Cells["return_message"].Tag = new MessageListObject();
             this.dataGridView.Rows[index].Cells["Modified"].Value = COLUMN_STATE.NEW;

@@ -11,7 +11,6 @@
  */
 using Database_Generator.DataModel;
 using Database_Generator.Helper;
-using Database_Generator.ITEConfig.Model;
 using NLog;
 using Newtonsoft.Json;
 using System;
@@ -21,17 +20,12 @@ using System.Windows.Forms;
 using System.Text;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Database_Generator.DataBase_Generator;
+using DataBase_Generator;
 using System.Windows.Forms.VisualStyles;
-using Database_Generator.Utility;
-using Framework.Utility;
-using Database_Generator.History_Track_Form;
-using static Database_Generator.MatchCaseDialog;
 using System.Collections;
 using System.Drawing.Text;
 using Newtonsoft.Json.Linq;
 using static Database_Generator.TestCommandSendForm.SendTestCommandForm;
-using Database_Generator.DataStatisticsForm;
 
 namespace Database_Generator.TestCommandSendForm
 {

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Database_Generator.DataModel;
+
+namespace Database_Generator
+{
+    // SKELETON: declarations only, to be filled in
+    public partial class HttpParamControl : UserControl
+    {
+        public string paramKey { get => throw null; set => throw null; }
+        public string paramValue { get => throw null; set => throw null; }
+        public event RemoveParamDelegate NotifyRemoveParamEvent;
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Database_Generator.DataModel;
+
+namespace Database_Generator
+{
+    // SKELETON: declarations only, to be filled in
+    public partial class IRFunctionEditor : Form
+    {
+        public IRFunctionEditor(string actionName) => throw null;
+        public bool AutoLearnMode => throw null;
+        public string FunctionName => throw null;
+    }
+}
