@@ -295,17 +295,12 @@ namespace Database_Generator
                 string index_old1 = dt.Rows[i]["mfr_id"] + "_" + oldTypeId + "_" + dt.Rows[i]["model_id"];
                 string index_new1 = dt.Rows[i]["mfr_id"] + "_" + newTypeId + "_" + dt.Rows[i]["model_id"];
                 
-                string dr_old = index_old + "_" + "01";
-                string ir_old = index_old + "_" + "02";
-                string sr_old = index_old + "_" + "04";
-                string uart_old = index_old + "_" + "08";
-                string lan_old = index_old + "_" + "16";
-
-                string dr_new = index_new + "_" + "01";
-                string ir_new = index_new + "_" + "02";
-                string sr_new = index_new + "_" + "04";
-                string uart_new = index_new + "_" + "08";
-                string lan_new = index_new + "_" + "16";
+                // The rows of each interface's action table (01 IO, 02 Relay, 04 IR, 08 UART, 16 LAN)
+                // and its T_DevCfg row move to the new key.
+                foreach (int type in new int[] { 1, 2, 4, 8, 16 })
+                {
+                    SetActionIndex(type, index_new, index_old, AccessHelper.connMy);
+                }
 
                 //T_Action_Info 无需修改
 

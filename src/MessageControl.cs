@@ -1,16 +1,81 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
-using Database_Generator.DataModel;
+using DataBase_Generator;
 
 namespace Database_Generator
 {
-    // SKELETON: declarations only, to be filled in
+    /// <summary>
+    /// The program's own message box: ShowDialog returns DialogResult.OK for Yes/OK and
+    /// DialogResult.Cancel for Cancel (or when the box is closed otherwise).
+    /// </summary>
     public partial class MessageControl : Form
     {
         public enum DialogButtons { OKCancel, OK }
-        public DialogButtons ShowMode { set => throw null; }
-        public string MessageInfo { set => throw null; }
-        public string TitleInfo { set => throw null; }
+
+        private Language lang = new Language();
+
+        public MessageControl()
+        {
+            InitializeComponent();
+            GetOutMainUI();
+            pictureBox1.Image = SystemIcons.Warning.ToBitmap();
+            lblConfirm.Text = lang.GetString(English_Mapping_Table.YES);
+            lblCancel.Text = lang.GetString(English_Mapping_Table.CANCEL);
+            lblOK.Text = lang.GetString(English_Mapping_Table.OK);
+            ShowMode = DialogButtons.OKCancel;
+        }
+
+        public DialogButtons ShowMode
+        {
+            set
+            {
+                lblConfirm.Visible = value == DialogButtons.OKCancel;
+                lblCancel.Visible = value == DialogButtons.OKCancel;
+                lblOK.Visible = value == DialogButtons.OK;
+            }
+        }
+
+        public string MessageInfo
+        {
+            set { lblMessageInfo.Text = value; }
+        }
+
+        public string TitleInfo
+        {
+            set
+            {
+                lblTitle.Text = value;
+                this.Text = value;
+            }
+        }
+
+        private void lblConfirm_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void lblCancel_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// Applies Form_property.MesageFormUI, with the font sizes divided by Program.DPI.
+        /// </summary>
+        private void GetOutMainUI()
+        {
+            foreach (KeyValuePair<string, Form_property.SetFormProperty> item in Form_property.MesageFormUI)
+            {
+                Control[] found = this.Controls.Find(item.Key, true);
+                if (found.Length > 0)
+                {
+                    found[0].Size = item.Value.m_Size;
+                    found[0].Location = item.Value.m_Point;
+                    found[0].Font = new Font("Microsoft Sans Serif", Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
+                }
+            }
+        }
     }
 }

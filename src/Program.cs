@@ -133,6 +133,7 @@ namespace Database_Generator
 				{
 					IniFiles ini = new IniFiles(Application.StartupPath + "\\cfg.ini");
 					GlobalHelper.IsShowAddDeviceForm = ini.ReadBool("SHOW", "IsShowAddDeviceForm", true);
+					GlobalHelper.IR_Timeout = ini.ReadInteger("Preference", "IR_Timeout", 5);
 
 					int language = ini.ReadInteger("Preference", "Language_Type_Index", 0);
 					switch (language)

@@ -1,20 +1,90 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
-using Database_Generator.DataModel;
+using DataBase_Generator;
 
 namespace Database_Generator
 {
-    // SKELETON: declarations only, to be filled in
+    /// <summary>
+    /// The editor's page for a device's description / version history. Save keeps the text
+    /// (exitSummaryEvent(true)) and, when it differs from what was loaded, marks the device as
+    /// changed through notifyCfgChangeEvent; Cancel drops the edit. Line breaks are CRLF.
+    /// </summary>
     public partial class SummaryControl : UserControl
     {
         public delegate void ExitSummaryFunction(bool isSave);
         public event ExitSummaryFunction exitSummaryEvent;
         public event ChangeCfgDelegate notifyCfgChangeEvent;
-        public string GetText() => throw null;
-        public void SetText(string text) => throw null;
-        public void SetTitle(string title) => throw null;
-        public void SetFocus() => throw null;
-        public void TranslateUI() => throw null;
+
+        private Language lang = new Language();
+        private string loadedText = string.Empty;
+
+        public SummaryControl()
+        {
+            InitializeComponent();
+            GetOutMainUI();
+            TranslateUI();
+        }
+
+        public string GetText()
+        {
+            return richTextBox1.Text.Replace("\r\n", "\n").Replace("\n", "\r\n");
+        }
+
+        public void SetText(string text)
+        {
+            richTextBox1.Text = text;
+            loadedText = GetText();
+        }
+
+        public void SetTitle(string title)
+        {
+            labelTitle.Text = title;
+        }
+
+        public void SetFocus()
+        {
+            richTextBox1.Focus();
+            richTextBox1.SelectionStart = richTextBox1.TextLength;
+        }
+
+        public void TranslateUI()
+        {
+            label1.Text = lang.GetString(English_Mapping_Table.VERSION_HISTORY);
+            btnSave.Text = lang.GetString(English_Mapping_Table.SAVE);
+            btnCancel.Text = lang.GetString(English_Mapping_Table.CANCEL);
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (GetText() != loadedText && notifyCfgChangeEvent != null)
+            {
+                notifyCfgChangeEvent(true);
+            }
+            exitSummaryEvent(true);
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            exitSummaryEvent(false);
+        }
+
+        /// <summary>
+        /// Applies Form_property.SummaryFormUI, with the font sizes divided by Program.DPI.
+        /// </summary>
+        private void GetOutMainUI()
+        {
+            foreach (KeyValuePair<string, Form_property.SetFormProperty> item in Form_property.SummaryFormUI)
+            {
+                Control[] found = this.Controls.Find(item.Key, true);
+                if (found.Length > 0)
+                {
+                    found[0].Size = item.Value.m_Size;
+                    found[0].Location = item.Value.m_Point;
+                    found[0].Font = new Font("Microsoft Sans Serif", Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
+                }
+            }
+        }
     }
 }

@@ -1,18 +1,100 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
-using Database_Generator.DataModel;
 
 namespace Database_Generator
 {
-    // SKELETON: declarations only, to be filled in
+    /// <summary>
+    /// Modal waiting box shown while a library conversion runs on another thread. It closes itself
+    /// with DialogResult.OK once the conversion sets Program.isConvertOK (DatabaseConvert.ConvertDB
+    /// sets it when it ends, failed or not).
+    /// </summary>
     public partial class WaitingControl : Form
     {
-        public WaitingControl() => throw null;
-        public WaitingControl(FormStartPosition position) => throw null;
         public enum DialogButtons { Waiting }
-        public DialogButtons ShowMode { set => throw null; }
-        public string MessageInfo { set => throw null; }
-        public string TitleInfo { set => throw null; }
+
+        private int spinnerStep;
+
+        public WaitingControl()
+        {
+            InitializeComponent();
+            GetOutMainUI();
+        }
+
+        public WaitingControl(FormStartPosition position) : this()
+        {
+            this.StartPosition = position;
+        }
+
+        public DialogButtons ShowMode
+        {
+            set { pictureBox.Visible = value == DialogButtons.Waiting; }
+        }
+
+        public string MessageInfo
+        {
+            set { lblMessageInfo.Text = value; }
+        }
+
+        public string TitleInfo
+        {
+            set
+            {
+                lblTitle.Text = value;
+                this.Text = value;
+            }
+        }
+
+        private void WaitingControl_Load(object sender, EventArgs e)
+        {
+            timer.Start();
+        }
+
+        private void timer_Tick(object sender, EventArgs e)
+        {
+            if (Program.isConvertOK)
+            {
+                timer.Stop();
+                this.DialogResult = DialogResult.OK;
+                return;
+            }
+            spinnerStep = (spinnerStep + 1) % 8;
+            pictureBox.Invalidate();
+        }
+
+        private void pictureBox_Paint(object sender, PaintEventArgs e)
+        {
+            e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            float radius = pictureBox.Width / 2f - 6;
+            for (int i = 0; i < 8; i++)
+            {
+                double angle = Math.PI * i / 4;
+                float x = pictureBox.Width / 2f + (float)(radius * Math.Cos(angle)) - 4;
+                float y = pictureBox.Height / 2f + (float)(radius * Math.Sin(angle)) - 4;
+                int shade = i == spinnerStep ? 40 : 200;
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(shade, shade, shade)))
+                {
+                    e.Graphics.FillEllipse(brush, x, y, 8, 8);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Applies Form_property.WaitFormUI, with the font sizes divided by Program.DPI.
+        /// </summary>
+        private void GetOutMainUI()
+        {
+            foreach (KeyValuePair<string, Form_property.SetFormProperty> item in Form_property.WaitFormUI)
+            {
+                Control[] found = this.Controls.Find(item.Key, true);
+                if (found.Length > 0)
+                {
+                    found[0].Size = item.Value.m_Size;
+                    found[0].Location = item.Value.m_Point;
+                    found[0].Font = new Font("Microsoft Sans Serif", Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
+                }
+            }
+        }
     }
 }
