@@ -140,7 +140,7 @@ namespace Database_Generator
                     control.Visible = Array.IndexOf(shown, control) >= 0;
                 }
             }
-            if (pictureBox.Visible)
+            if (Array.IndexOf(shown, pictureBox) >= 0)
             {
                 timer.Start();
             }

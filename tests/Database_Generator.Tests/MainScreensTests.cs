@@ -133,6 +133,45 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
+        public void WaitingBoxClosesItselfWhenTheConversionEnds()
+        {
+            FieldInfo convertOK = typeof(MainForm).Assembly.GetType("Database_Generator.Program").GetField("isConvertOK");
+            convertOK.SetValue(null, false);
+            var conversion = new System.Threading.Thread(() => { System.Threading.Thread.Sleep(300); convertOK.SetValue(null, true); });
+            conversion.Start();
+            var started = DateTime.Now;
+            var box = new WaitingControl(FormStartPosition.CenterScreen) { MessageInfo = "Library updated", TitleInfo = "Attention", ShowMode = WaitingControl.DialogButtons.Waiting };
+            // The closer only steps in (Cancel) if the box is still open after 10 s.
+            using (new DialogCloser(form => (DateTime.Now - started).TotalSeconds < 10))
+            {
+                Assert.Equal(DialogResult.OK, box.ShowDialog());
+            }
+            conversion.Join();
+        }
+
+        [Fact]
+        public void SummarySaveKeepsTheEditedTextAndMarksTheDeviceChangedCancelDropsIt()
+        {
+            var summary = new SummaryControl();
+            var log = new List<string>();
+            summary.exitSummaryEvent += save => log.Add("exit" + save);
+            summary.notifyCfgChangeEvent += changed => log.Add("changed" + changed);
+            summary.SetText("line 1\r\nline 2");
+            Click(Find<Button>(summary, "btnSave"));
+            Assert.Equal("exitTrue", string.Join(" ", log));
+
+            log.Clear();
+            Find<RichTextBox>(summary, "richTextBox1").Text = "laser projector\nline 2";
+            Click(Find<Button>(summary, "btnSave"));
+            Assert.Equal("changedTrue exitTrue", string.Join(" ", log));
+            Assert.Equal("laser projector\r\nline 2", summary.GetText());
+
+            log.Clear();
+            Click(Find<Button>(summary, "btnCancel"));
+            Assert.Equal("exitFalse", string.Join(" ", log));
+        }
+
+        [Fact]
         public void PreferencesAreWrittenToCfgIniAndReadBack()
         {
             DeleteCfg();
