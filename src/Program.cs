@@ -386,7 +386,7 @@ namespace Database_Generator
 		/// <returns></returns>
 		public static string GetPath()
 		{
-			return Application.StartupPath.Substring(0, Application.StartupPath.LastIndexOf("\\"));
+			return Application.StartupPath.Substring(0, Application.StartupPath.LastIndexOf(Path.DirectorySeparatorChar));
 		}
 		
 		/// <summary>
