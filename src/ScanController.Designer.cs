@@ -222,8 +222,8 @@ namespace Database_Generator
             this.comboReceiveTime.Size = new System.Drawing.Size(60, 24);
             this.comboReceiveTime.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
             this.comboReceiveTime.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboReceiveTime.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" });
-            this.comboReceiveTime.SelectedIndex = 2;
+            this.comboReceiveTime.Items.AddRange(new object[] { "0.3", "0.5", "1", "2", "3", "5", "10" });
+            this.comboReceiveTime.SelectedIndex = 0;
             // 
             // labelSeconds
             // 

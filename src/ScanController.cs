@@ -177,7 +177,8 @@ namespace Database_Generator
                 GlobalHelper.passwordT = textPassword.Text;
                 GlobalHelper.encryption = comboBoxType.Text;
             }
-            GlobalHelper.receiveTimeT = comboReceiveTime.Text;
+            // The receive time is chosen in seconds and sent in milliseconds, as CfgModel keeps it.
+            GlobalHelper.receiveTimeT = Convert.ToString((int)(Convert.ToDouble(comboReceiveTime.Text, System.Globalization.CultureInfo.InvariantCulture) * 1000));
             return true;
         }
 
