@@ -76,7 +76,7 @@ namespace Database_Generator
             bool lan = test && !IsSerialMode && !IsIRMode;
             lblType.Visible = test;
             lblType.Text = lang.GetString(IsSerialMode ? English_Mapping_Table.SERIAL_TEST
-                : IsIRMode ? English_Mapping_Table.SET_IR_PORT : English_Mapping_Table.ETHERNET_TEST);
+                : IsIRMode ? English_Mapping_Table.IR : English_Mapping_Table.ETHERNET_TEST);
             labelPort.Visible = comboPort.Visible = test && !lan;
             labelIP.Visible = textIP.Visible = lan;
             labelName.Visible = textName.Visible = lan && (portMode == ShowPortMode.TELNET || portMode == ShowPortMode.HTTP);
