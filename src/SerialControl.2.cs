@@ -597,6 +597,7 @@ namespace Database_Generator
         public void FunctionControlInit()
         {
             int width = panel1.Width;
+            labelQuickMode.Visible = controlID == "IR";
 
             if (controlID == "IR")
             {

@@ -650,7 +650,7 @@ namespace Database_Generator
                 if (EditControl.Protocol.Equals("HTTP(S)") && controlID == "Ethernet")
                 {
                     dataGridView.Columns["action_name"].Width = action_name_w + leftover / 3;
-                    dataGridView.Columns["action_cmd"].Width = 0;
+                    dataGridView.Columns["action_cmd"].Width = dataGridView.Columns["action_cmd"].MinimumWidth;
                     dataGridView.Columns["ReturnMsgNameList"].Width = ReturnMsgNameList_w + leftover / 3 + left;
                     dataGridView.Columns["editHTTPCmd"].Width = 80;
                 }

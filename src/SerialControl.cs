@@ -379,6 +379,8 @@ namespace Database_Generator
             {
                 index = dataGridView.CurrentCell.RowIndex + 1;
                 dataGridView.Rows.InsertCopy(index - 1, index);
+                // Mono's InsertCopy leaves the copied row object as the value of the first cell.
+                dataGridView.Rows[index].Cells["errorImage"].Value = null;
                 dataGridView.Rows[index].Cells["action_name"].Value = actionName;
                 dataGridView.Rows[index].Cells["status"].Value = "";
                 dataGridView.Rows[index].Cells["action_cmd"].Value = "";
