@@ -1,13 +1,28 @@
+/*
+ * Help for HttpScanAdvanced's key/value parameters: what they are for and an example.
+ */
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
-using Database_Generator.DataModel;
+using DataBase_Generator;
 
 namespace Database_Generator
 {
-    // SKELETON: declarations only, to be filled in
     public partial class KVInfoDialog : Form
     {
+        private Language lang = new Language();
 
+        public KVInfoDialog()
+        {
+            InitializeComponent();
+            labelTitle.Text = lang.GetString(English_Mapping_Table.PARAMETER);
+            labelInfo.Text = lang.GetString(English_Mapping_Table.KEY_VALUE_INFO);
+            labelExample.Text = lang.GetString(English_Mapping_Table.KEY_VALUE_EXAMPLE);
+            btnOK.Text = lang.GetString(English_Mapping_Table.OK);
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

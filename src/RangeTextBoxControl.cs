@@ -1,16 +1,37 @@
-using System;
-using System.Collections.Generic;
+/*
+ * Min/max editor that ScriptEditArea lays over the Range cell of its variable grid. It only holds
+ * the two texts; ScriptEditArea fills them from the row's VariableModel and checks and stores them
+ * when the cell is left.
+ */
 using System.Windows.Forms;
-using Database_Generator.DataModel;
 
 namespace Database_Generator
 {
-    // SKELETON: declarations only, to be filled in
     public partial class RangeTextBoxControl : UserControl
     {
-        public string GetMin() => throw null;
-        public string GetMax() => throw null;
-        public void SetMin(string v) => throw null;
-        public void SetMax(string v) => throw null;
+        public RangeTextBoxControl()
+        {
+            InitializeComponent();
+        }
+
+        public string GetMin()
+        {
+            return textMin.Text;
+        }
+
+        public string GetMax()
+        {
+            return textMax.Text;
+        }
+
+        public void SetMin(string v)
+        {
+            textMin.Text = v;
+        }
+
+        public void SetMax(string v)
+        {
+            textMax.Text = v;
+        }
     }
 }
