@@ -136,7 +136,9 @@ namespace Database_Generator.TestCommandSendForm
             feedbackTpc.RowChanged += SaveCurrentFeedbackModel;
             feedbackTpc.RowDeleted += ClearEditArea;
             // Sending starts as the last step, after both grids and the tab exist, because the
-            // worker thread writes into them through Invoke.
+            // worker thread writes into them through Invoke; that needs the window handle, which a
+            // quick reply would otherwise reach before ShowDialog creates it.
+            IntPtr handle = this.Handle;
             StartCommandTest();
         }
         /// <summary>

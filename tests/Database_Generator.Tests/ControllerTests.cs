@@ -96,6 +96,8 @@ namespace Database_Generator.Tests
             {
                 Field<RadioButton>(testForm, "sendAllRadioBtn").Checked = true;
             }
+            testForm.Show();
+            Application.DoEvents();
             DateTime deadline = DateTime.Now.AddSeconds(30);
             using (new DialogCloser(form =>
             {
@@ -146,7 +148,7 @@ namespace Database_Generator.Tests
             var sent = SendThroughTestDialog("ERR02", "ASCII", EditControl.m_serialCfg, "Serial");
             Assert.Equal(2, sent.Item2.Count);
             Assert.StartsWith("Finished (1", sent.Item2[0]);
-            Assert.Contains("code: 02", sent.Item2[1]);
+            Assert.Contains(new Language().GetString(DataBase_Generator.English_Mapping_Table.CODE_02), sent.Item2[1]);
         }
 
         [Theory]

@@ -49,7 +49,7 @@ namespace Database_Generator.Tests
             Assert.Equal("rs422", cfg.duplexMode);
         }
 
-        [Fact(Skip = "needs the user32 GetDC stand-in used by DpiScaleUtils (later issue)")]
+        [Fact]
         public void SerialSettingsPanelShowsTheStoredSettings()
         {
             var cfg = new SerialCfgModel();
@@ -136,7 +136,7 @@ namespace Database_Generator.Tests
 
         // ---- the [..] drop-down token of the test dialog ----
 
-        [Fact(Skip = "needs GlobalHelper.FindPos, Properties.Resources, TestCommandForm's icon resource and the Gdi32/user32 stand-ins (later issues)")]
+        [Fact]
         public void TestDialogExpandsDropDownIntoCommandsAndNames()
         {
             using (var form = new TestCommandForm("Input *", "IN [\"HDMI\"=1,\"VGA\"=2]\\r", "ASCII", false, null, "Serial", "", "", null))
