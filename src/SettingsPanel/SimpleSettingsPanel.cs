@@ -1,5 +1,6 @@
 /*
- * Settings of the DO and the relay function. Their CfgModel stores cfg and Interval
+ * Settings of the DO and the relay function (and, through IrSettingsPanel, of the IR function).
+ * Their CfgModel stores cfg and Interval
  * ("cfg=..,Interval=.."), and the only value the user picks is the delay interval between two
  * commands: shown in seconds, kept in the model as milliseconds text, as in SerialAdvanced.
  */
@@ -21,7 +22,11 @@ namespace Database_Generator.SettingsPanel
         /// </summary>
         public event ChangeCfgDelegate notifyCfgChangeEvent;
 
-        public SimpleSettingsPanel(ref CfgModel cfg)
+        public SimpleSettingsPanel(ref CfgModel cfg) : this(cfg)
+        {
+        }
+
+        protected SimpleSettingsPanel(CfgModel cfg)
         {
             InitializeComponent();
             DpiScaleUtils.AdjustFontSizeDpi(this);
