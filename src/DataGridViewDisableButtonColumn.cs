@@ -54,6 +54,10 @@ namespace Database_Generator
             {
                 caption = column.Text;
             }
+            if (string.IsNullOrEmpty(caption))
+            {
+                caption = Convert.ToString(cellStyle.NullValue);
+            }
             Font font = textFont ?? cellStyle.Font;
 
             if (enabledValue)
