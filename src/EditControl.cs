@@ -1816,8 +1816,8 @@ namespace Database_Generator
             else
             {
                 // Update of a loaded entry: its rows are found through the trimmed names kept by
-                // InitPage and deleted. The stored configuration is read first into oriCfg so that
-                // GetLANCfg receives it. Rows under the original key are also deleted.
+                // InitPage and deleted. The stored LAN configuration is read first into oriCfg so
+                // that GetLANCfg receives it. Rows under the original key are also deleted.
                 if (!isCreateNew && !isSaveAs)
                 {
                     isUpdate = true;
@@ -1831,7 +1831,7 @@ namespace Database_Generator
                         + "_" + AddToMyDataDao.GetVersion(brand, category, model, fwVersion);
                     AddToMyDataDao.DeleteModelInfoById(oriBrandId, oriDevTypeId, oriModelId, oriFwVersion);
                     AddToMyDataDao.DeleteAllAction("RELAY/IO/IR/UART/LAN", delete_mfr_dev_model_ID);
-                    DataTable dataCfg = AddToMyDataDao.QueryDeviceCfgIgnoreProtocol(delete_mfr_dev_model_ID);
+                    DataTable dataCfg = AddToMyDataDao.QueryDeviceCfg(delete_mfr_dev_model_ID + "_16");
                     if (dataCfg.Rows.Count > 0)
                     {
                         string ClearProtocol = string.Empty;   // UNUSED

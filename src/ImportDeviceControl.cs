@@ -2338,7 +2338,7 @@ namespace Database_Generator
         /// </summary>
         public void AddButtionToDataGrid()
         {
-            if (this.dataGridView.CurrentCell.RowIndex >= 0)
+            if (this.dataGridView.CurrentCell != null && this.dataGridView.CurrentCell.RowIndex >= 0)
             {
                 if (!isCreateButton)
                 {
@@ -3207,7 +3207,7 @@ namespace Database_Generator
         private void dataGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             e.Handled = true;//添加这一句使得增加前景色的时候不使用默认的绘制前景色
-            e.PaintBackground(e.CellBounds, true);//调用背景色绘制，避免绘制背景色的时候重复绘制一次
+            e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.SelectionBackground);//调用背景色绘制，避免绘制背景色的时候重复绘制一次
             e.PaintContent(e.CellBounds);
         }
 

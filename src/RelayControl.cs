@@ -135,7 +135,7 @@ namespace Database_Generator
         /// </summary>
         private void dataGridView_SelectionChanged(object sender, EventArgs e)
         {
-            if (dataGridView.RowCount > 0)
+            if (dataGridView.RowCount > 0 && dataGridView.CurrentCell != null)
             {
                 this.AddComboxToDataGrid();
                 this.IsSameName();
@@ -233,7 +233,7 @@ namespace Database_Generator
         /// </summary>
         public void SetComboIndex()
         {
-            string strIndex = dataGridView.Rows[dataGridView.CurrentCell.RowIndex].Cells["cmd"].Value.ToString();
+            string strIndex = Convert.ToString(dataGridView.Rows[dataGridView.CurrentCell.RowIndex].Cells["cmd"].Value);
             if (strIndex.Contains("Pulse"))
             {
                 strIndex = "Pulse";
@@ -1371,7 +1371,7 @@ namespace Database_Generator
             // Draws the default background and content, then adds a grey rule 6 px above the
             // bottom of each header cell. The command column header also gets a short vertical
             // separator at its left edge. Handled stops the grid from painting the cell again.
-            e.PaintBackground(e.CellBounds, true);//畫背景
+            e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.SelectionBackground);//畫背景
             e.PaintContent(e.CellBounds);//畫出content文字 and cell的邊邊框             
 
             if (e.RowIndex == -1)

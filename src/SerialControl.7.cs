@@ -415,7 +415,7 @@ namespace Database_Generator
 
         private void dataGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            e.PaintBackground(e.CellBounds, true);
+            e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.SelectionBackground);
             if (e.RowIndex == -1)
             {
                 e.PaintContent(e.CellBounds);

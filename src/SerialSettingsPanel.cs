@@ -569,7 +569,7 @@ namespace Database_Generator
             // SerialSettingsPanel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.btnListen);
             this.Controls.Add(this.btnAdv);
             this.Controls.Add(this.labelBaud);

@@ -190,7 +190,7 @@ namespace Database_Generator.SettingsPanel
             // EthernetSettingsPanel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.labelProtocol);
             this.Controls.Add(this.comboProtocol);
             this.Controls.Add(this.labelPort);

@@ -72,7 +72,7 @@ namespace Database_Generator.SettingsPanel
             // SimpleSettingsPanel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.labelInterval);
             this.Controls.Add(this.comboInterval);
             this.Controls.Add(this.labelIntervalS);
