@@ -2338,7 +2338,7 @@ namespace Database_Generator
         /// </summary>
         public void AddButtionToDataGrid()
         {
-            if (this.dataGridView.CurrentCell.RowIndex >= 0)
+            if (this.dataGridView.CurrentCell != null && this.dataGridView.CurrentCell.RowIndex >= 0)
             {
                 if (!isCreateButton)
                 {

@@ -1627,7 +1627,13 @@ namespace Database_Generator
         private void updateTypeNameMenuItem_Click(object sender, EventArgs e)
         {
             UpdateDevTypeNameControl updateDev = new UpdateDevTypeNameControl();
-            updateDev.ShowDialog();
+            if (updateDev.ShowDialog() == DialogResult.OK)
+            {
+                // The renamed devices are in My Library: its list is read again, with its tab,
+                // sort and search.
+                myLibraryControl.GetModelInfoTable();
+                myLibraryControl.Search();
+            }
         }
 
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)

@@ -29,12 +29,12 @@ namespace Database_Generator
         static string filter = GetFilter(sysName);
 
         public static string _library = Program.GetPath() + "\\Configurator\\Library\\";
-        public static string library = (Program.GetPath("CSIDL_COMMON_DOCUMENTS") + "\\QUATATO\\VK6000\\Configurator\\Other1.vkd");
+        public static string library = (Program.GetPath("CSIDL_COMMON_DOCUMENTS") + "\\QUATATO\\VK6000\\Configurator\\Other1.vkd").Replace('\\', Path.DirectorySeparatorChar);
         public static string temp = (Program.GetPath("CSIDL_COMMON_DOCUMENTS") + "\\QUATATO\\VK6000\\Configurator\\temp.vkd");
 		
-		public static string _quatatoLibrary = Program.GetPath(filter) + "\\QUATATO\\VK6000\\Configurator\\Library\\Quatato.vkd";
-        public static string quatatoLibrary = Program.GetPath() + "\\Configurator\\Library\\Quatato.vkd";
-        public static string myLibrary = (Program.GetPath("CSIDL_COMMON_DOCUMENTS") + "\\QUATATO\\VK6000\\Configurator\\My Library\\MyLib.vkd");
+		public static string _quatatoLibrary = (Program.GetPath(filter) + "\\QUATATO\\VK6000\\Configurator\\Library\\Quatato.vkd").Replace('\\', Path.DirectorySeparatorChar);
+        public static string quatatoLibrary = (Program.GetPath() + "\\Configurator\\Library\\Quatato.vkd").Replace('\\', Path.DirectorySeparatorChar);
+        public static string myLibrary = (Program.GetPath("CSIDL_COMMON_DOCUMENTS") + "\\QUATATO\\VK6000\\Configurator\\My Library\\MyLib.vkd").Replace('\\', Path.DirectorySeparatorChar);
         public static string myLibraryTemp = (Program.GetPath("CSIDL_COMMON_DOCUMENTS") + "\\QUATATO\\VK6000\\Configurator\\My Library\\MyLibTemp.vkd");
         public static string backUp = (Program.GetPath("CSIDL_COMMON_DOCUMENTS") + "\\QUATATO\\VK6000\\Configurator\\My Library\\");
 
