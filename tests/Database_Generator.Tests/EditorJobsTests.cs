@@ -250,6 +250,7 @@ namespace Database_Generator.Tests
             Assert.Equal(new object[] { "Power On", "505752204F4E0D" }, Query("select action_name, action_cmd from T_UARTAction where action_index = '" + key + "_08'").Single());
             Assert.StartsWith("cfg=8,", (string)Query("select devCfg from T_DevCfg where cfgIndex = '" + key + "_08'").Single()[0]);
             Assert.Empty(Directory.GetFiles(folder, "bk-*"));
+            Assert.Equal(key, MainForm.sendmsg); // sent to a host window at quit (J4)
             Assert.Equal(new[] { 4 }, pages);
         }
 

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
@@ -51,7 +52,7 @@ namespace Database_Generator.Tests
             if (madeTemplate)
                 File.Copy(Library("template.vkd", Own + 8), Template);
             foreach (var (field, value) in new[] { ("quatatoLibrary", Vendor), ("myLibrary", My), ("library", Path.Combine(Folder, "Other1.vkd")), ("temp", Path.Combine(Folder, "temp.vkd")),
-                ("myLibraryTemp", Path.Combine(Folder, "MyLibTemp.vkd")), ("backUp", Path.Combine(Folder, "backup-")), ("handle", null) })
+                ("myLibraryTemp", Path.Combine(Folder, "MyLibTemp.vkd")), ("backUp", Path.Combine(Folder, "backup-")), ("handle", null), ("_library", Folder + "/") })
             {
                 Saved[field] = Program.GetField(field).GetValue(null);
                 Set(field, value);
@@ -548,6 +549,66 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
+        public void VendorLibraryIsReplacedOnlyByAFileOfTheSameVersion()
+        {
+            Func<string, string, string> replace = (name, marker) =>
+            {
+                nextFile = Path.Combine(fx.Folder, name + ".enc");
+                EncryDecryFile.encryFiles(fx.Library(name, marker, name == "Q7.vkd" ? VendorDevices.Take(1) : VendorDevices.Skip(1)), nextFile);
+                return Menu("updateQuatatoLibraryToolStripMenuItem_Click");
+            };
+            Assert.Contains("Unable to update", replace("Q7.vkd", "'QUATATO',7"));
+            Assert.Equal(VendorDevices.Length, Models(fx.Vendor).Count);
+            replace("Q8.vkd", "'QUATATO',8");
+            Assert.Equal("Quatato Page", fx.Form.PageID);
+            Assert.Equal(VendorDevices.Skip(1).Where(d => d.Item4 != 7).Select(d => d.Item5).OrderBy(m => m), Column(Page("quatatoLibraryControl")).OrderBy(m => m));
+            Assert.DoesNotContain("VPL-1", Models(fx.Vendor));
+            // the vendor library is put back for the other tests
+            File.Copy(fx.Library("Q8full.vkd", "'QUATATO',8", VendorDevices), nextFile, true);
+            Menu("updateQuatatoLibraryToolStripMenuItem_Click");
+        }
+
+        [Fact]
+        public void UserManualBesideTheProgramGoesToTheHelpViewer()
+        {
+            string manual = Application.StartupPath + "/Quatato_Manual.chm", opened = Path.Combine(fx.Folder, "opened.txt"), viewer = Path.Combine(fx.Folder, "viewer.sh");
+            // without a viewer the help shows its own error and the program goes on
+            Assert.Contains("The help viewer could not load.", Menu("userManualMenuItem_Click"));
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > " + opened + "\n");
+            Process.Start("chmod", "+x " + viewer).WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            try { Assert.Empty(Menu("userManualMenuItem_Click")); }
+            finally { Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null); }
+            var start = DateTime.Now;
+            while (!(File.Exists(opened) && new FileInfo(opened).Length > 0) && (DateTime.Now - start).TotalSeconds < 10)
+                Thread.Sleep(50);
+            Assert.Equal(manual, File.ReadAllText(opened).Trim());
+        }
+
+        [DllImport("libc")]
+        private static extern int dup(int fd);
+
+        [DllImport("libc")]
+        private static extern int dup2(int fd, int to);
+
+        [DllImport("libc")]
+        private static extern int creat(string path, int mode);
+
+        [DllImport("libc")]
+        private static extern int close(int fd);
+
+        /// <summary>What the Windows stand-in writes to the process's standard error while the action runs.</summary>
+        private string StandardError(Action action)
+        {
+            string path = Path.Combine(fx.Folder, "stderr.txt");
+            int saved = dup(2), file = creat(path, Convert.ToInt32("600", 8));
+            dup2(file, 2);
+            try { action(); }
+            finally { dup2(saved, 2); close(file); close(saved); }
+            return File.ReadAllText(path);
+        }
+
+        [Fact]
         public void QuitAsksOutsideMyLibraryThenClosesTheLibrariesAndDropsTheWorkingCopy()
         {
             Open(fx.Library("Quit.vkd", Own + 8));
@@ -557,7 +618,10 @@ namespace Database_Generator.Tests
             Assert.False(fx.Form.IsDisposed);
             confirm = true;
             var form = fx.Form;
-            Dialogs(() => form.Close());
+            // started by a host window: the last saved device's key is sent to it
+            Set("handle", "1A2B");
+            MainForm.sendmsg = "12_3_45_1";
+            Assert.Contains("WM_COPYDATA hwnd=0x1A2B dwData=1 text=12_3_45_1", StandardError(() => Dialogs(() => form.Close())));
             Assert.True(form.IsDisposed);
             Assert.All(new[] { AccessHelper.connMy, AccessHelper.connQuatato }, c => Assert.Equal(System.Data.ConnectionState.Closed, c.State));
             Assert.False(File.Exists(Path.Combine(fx.Folder, "Other1.vkd")));
