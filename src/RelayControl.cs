@@ -1189,6 +1189,12 @@ namespace Database_Generator
 
                 dataGridView.Rows[index].Cells["Modified"].Value = isNew? SerialControl.COLUMN_STATE.NEED_SERIAL_NUMBER : SerialControl.COLUMN_STATE.UNMODIFIED;
             }
+            // The first row became current while it was added, before Mono filled its cells, so
+            // the drop-down is set again from the loaded command.
+            if (dataGridView.RowCount > 0)
+            {
+                this.AddComboxToDataGrid();
+            }
 
             //CaculateMargin,when vscroll Visible equal x
             if (dataGridView.DisplayedRowCount(false) == dataGridView.RowCount)

@@ -181,7 +181,9 @@ namespace Database_Generator.Tests
             Assert.Equal("Power Off", View(lan).Rows[0].Cells["action_name"].Value);
             Assert.StartsWith("POFF", View(lan).Rows[0].Cells["action_cmd"].Value.ToString());
             Assert.Equal("19200", Get<ComboBox>(editor.m_serialSettingsPanel, "comboBaud").Text);
-            Assert.Equal("Sony Projector VPL-1", Get<Label>("labelTitle").Text);
+            Label title = Get<Label>("labelTitle");
+            Assert.Equal("Sony Projector VPL-1", title.Text);
+            Assert.True(title.Width >= title.PreferredWidth, "the title label is wide enough for its whole text");
         }
 
         [Fact]
@@ -360,6 +362,7 @@ namespace Database_Generator.Tests
             Click(Get<Label>("labelRelay"));
             RelayControl relay = Get<RelayControl>("relayControl");
             Assert.Equal("Open", View(relay).Rows[0].Cells["cmd"].Value);
+            Assert.Equal("Open", Get<ComboBox>(relay, "combox").Text);
             Get<ComboBox>(relay, "combox").SelectedIndex = 4;
             TextBox pulse = Get<TextBox>(relay, "textBoxPulse");
             Assert.True(pulse.Visible);
