@@ -135,6 +135,7 @@ namespace Database_Generator
                         this.dataGridView.Rows[this.dataGridView.RowCount - 1].Cells["return_message"].Tag = MessageListObject.Create("{}");
                     }
 
+                    this.dataGridView.Rows[this.dataGridView.RowCount - 1].Cells["Modified"].Value = COLUMN_STATE.NEW;
                     DoDropMenuMapping(copiedModel.action_name,
                         this.dataGridView.Rows[this.dataGridView.RowCount - 1].Cells["action_cmd"].EditedFormattedValue.ToString(),
                         this.dataGridView.RowCount - 1);

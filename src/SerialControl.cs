@@ -404,6 +404,7 @@ namespace Database_Generator
                 cell.TextFont = new System.Drawing.Font("Microsoft Sans Serif", 9); ;
                 this.IsEdit = true; 
                 SetTestButtonMode(index, false);
+                labelQuickMode.Enabled = true;
             }
             this.dataGridView.Rows[index].Cells["return_message"].Tag = new MessageListObject();
             this.dataGridView.Rows[index].Cells["Modified"].Value = COLUMN_STATE.NEW;

@@ -241,6 +241,8 @@ namespace Database_Generator.Tests
             }
             Assert.Equal(new[] { "Power On", "Power Off" }, Names(lan));
             Assert.Equal("PWR OFF", View(lan).Rows[1].Cells["action_cmd"].Value);
+            // Saving reads every row's state; a pasted row is new.
+            Assert.Equal(SerialControl.COLUMN_STATE.NEW, View(lan).Rows[1].Cells["Modified"].Value);
         }
 
         [Fact]
@@ -268,6 +270,7 @@ namespace Database_Generator.Tests
         public void J32_AnIrRowAskedForAsManualInputGetsNoLearnButton()
         {
             SerialControl grid = Grid("IR");
+            grid.ControlInit();
             using (DialogCloser closer = new DialogCloser(form =>
             {
                 if (!(form is IRFunctionEditor))
@@ -286,6 +289,7 @@ namespace Database_Generator.Tests
             Assert.Equal(new[] { "Power On" }, Names(grid));
             Assert.Equal(SerialControl.IR_LEARN_MODE_MANUAL, view.Rows[0].Cells["action_type"].Tag);
             Assert.False(((DataGridViewDisableButtonCell)view.Rows[0].Cells["btnLearn"]).Enabled);
+            Assert.True(Get<Label>(grid, "labelQuickMode").Enabled);
         }
 
         [Fact]
