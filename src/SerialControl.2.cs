@@ -480,6 +480,17 @@ namespace Database_Generator
                     }
                 }
 
+                // A command model made under another protocol fits neither this one's editor nor its save.
+                foreach (DataGridViewRow row in dataGridView.Rows)
+                {
+                    object model = row.Cells["action_cmd"].Tag;
+                    if ((model is HTTPConfigData && !protocol.Equals("HTTP(S)"))
+                        || (model is DataModel.WebSocketCmdModel && !protocol.Equals("WEBSOCKET", StringComparison.OrdinalIgnoreCase)))
+                    {
+                        row.Cells["action_cmd"].Tag = null;
+                    }
+                }
+
                 if (protocol.Equals("ONVIF"))
                 {
                     this.errorImage.Visible = true;

@@ -477,7 +477,7 @@ namespace Database_Generator
                     }
                     else if (isLAN && EditControl.Protocol.Equals("WEBSOCKET", StringComparison.OrdinalIgnoreCase))
                     {
-                        WebSocketCmdModel wscModel = (WebSocketCmdModel)dataGridView.Rows[i].Cells["action_cmd"].Tag;
+                        WebSocketCmdModel wscModel = (WebSocketCmdModel)dataGridView.Rows[i].Cells["action_cmd"].Tag ?? new WebSocketCmdModel();
                         actionCmd = ParseActionCmd(i, wscModel.cmd, ref actionCfg, ref actionPar, false);
                     }
                     else

@@ -354,6 +354,19 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
+        public void J36_WebSocketRowIsSavedBeforeItsCommandIsEdited()
+        {
+            OpenAcme();
+            ComboBox protocol = Get<ComboBox>(editor.m_ethernetPanel, "comboProtocol");
+            protocol.SelectedItem = "WEBSOCKET";
+            Raise(protocol, "OnSelectionChangeCommitted", EventArgs.Empty);
+            Click(Get<Label>(Get<SerialControl>("ethernetControl"), "labelAdd"));
+            Get<Button>("btnSave").PerformClick();
+
+            Assert.Equal("", Query("select action_cmd from T_LANAction where action_index = '" + AcmeKey + "_16'").Single()[0]);
+        }
+
+        [Fact]
         public void J38_PulseOutsideTheRangeIsRefusedAndAValidOneIsSavedInMilliseconds()
         {
             OpenAcme();

@@ -343,6 +343,7 @@ namespace Database_Generator.Tests
             System.Collections.Generic.List<string> actions = lan.getActionList();
             AdvancedCfg advanced = new AdvancedCfg();
             EditControl.Protocol = "TELNET";
+            lan.DataGridLoadData(Rows("Power On", "PWR ON", "0"));
             EthernetSettingsPanel panel = new EthernetSettingsPanel(EditControl.Protocol, ref cfg, ref actions, ref advanced);
             string notified = null;
             int changes = 0;
@@ -359,8 +360,11 @@ namespace Database_Generator.Tests
             Assert.True(Get<Button>(panel, "btnAdv").Visible);
             Assert.True(View(lan).Columns["editHTTPCmd"].Visible);
             Assert.False(View(lan).Columns["action_cmd"].Visible);
+            View(lan).Rows[0].Cells["action_cmd"].Tag = new HTTPConfigData();
 
             Commit(Get<ComboBox>(panel, "comboProtocol"), "WEBSOCKET");
+            // The HTTP model would break the WebSocket editor and save.
+            Assert.Null(View(lan).Rows[0].Cells["action_cmd"].Tag);
             Assert.Null(cfg.httpProperties);
             Assert.NotNull(cfg.webSocketProperties);
 
