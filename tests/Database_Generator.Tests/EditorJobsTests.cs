@@ -199,6 +199,8 @@ namespace Database_Generator.Tests
             Get<ComboBox>("comboBrand").Text = "Sony Pro";
             Raise(Get<ComboBox>("comboBrand"), "OnLeave", EventArgs.Empty);
             Assert.Equal("Sony Pro Projector VPL-1", Get<Label>("labelTitle").Text);
+            // SetTitle shortens by the label's width, so the label must grow with its text.
+            Assert.True(Get<Label>("labelTitle").Width >= Get<Label>("labelTitle").PreferredWidth);
         }
 
         [Fact]
