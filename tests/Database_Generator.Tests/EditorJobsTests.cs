@@ -201,6 +201,8 @@ namespace Database_Generator.Tests
             Get<ComboBox>("comboBrand").Text = "Sony Pro";
             Raise(Get<ComboBox>("comboBrand"), "OnLeave", EventArgs.Empty);
             Assert.Equal("Sony Pro Projector VPL-1", Get<Label>("labelTitle").Text);
+            // SetTitle shortens by the label's width, so the label must grow with its text.
+            Assert.True(Get<Label>("labelTitle").Width >= Get<Label>("labelTitle").PreferredWidth);
         }
 
         [Fact]
@@ -353,6 +355,19 @@ namespace Database_Generator.Tests
             Assert.Equal("GET", (string)http["action_cmd"]["setting"]["method"]);
             Assert.Equal(Hex("/api/in?x=") + "@", (string)http["action_cmd"]["command"]["uri"]);
             Assert.Contains("[1,2]", (string)row[1]);
+        }
+
+        [Fact]
+        public void J36_WebSocketRowIsSavedBeforeItsCommandIsEdited()
+        {
+            OpenAcme();
+            ComboBox protocol = Get<ComboBox>(editor.m_ethernetPanel, "comboProtocol");
+            protocol.SelectedItem = "WEBSOCKET";
+            Raise(protocol, "OnSelectionChangeCommitted", EventArgs.Empty);
+            Click(Get<Label>(Get<SerialControl>("ethernetControl"), "labelAdd"));
+            Get<Button>("btnSave").PerformClick();
+
+            Assert.Equal("", Query("select action_cmd from T_LANAction where action_index = '" + AcmeKey + "_16'").Single()[0]);
         }
 
         [Fact]
