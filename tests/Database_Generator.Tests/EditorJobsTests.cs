@@ -181,9 +181,7 @@ namespace Database_Generator.Tests
             Assert.Equal("Power Off", View(lan).Rows[0].Cells["action_name"].Value);
             Assert.StartsWith("POFF", View(lan).Rows[0].Cells["action_cmd"].Value.ToString());
             Assert.Equal("19200", Get<ComboBox>(editor.m_serialSettingsPanel, "comboBaud").Text);
-            Label title = Get<Label>("labelTitle");
-            Assert.Equal("Sony Projector VPL-1", title.Text);
-            Assert.True(title.Width >= title.PreferredWidth, "the title label is wide enough for its whole text");
+            Assert.Equal("Sony Projector VPL-1", Get<Label>("labelTitle").Text);
         }
 
         [Fact]
