@@ -27,6 +27,24 @@ namespace Database_Generator
         public static Dictionary<string, SetFormProperty> IRTipFormUI = new Dictionary<string, SetFormProperty>();
         public static Dictionary<string, SetFormProperty> IRMessageFormUI = new Dictionary<string, SetFormProperty>();
         public static Dictionary<string, SetFormProperty> EditHTTPCommandFormUI = new Dictionary<string, SetFormProperty>();
+        /// <summary>
+        /// Gives each control of the form named in the table its size, location and font, with the
+        /// font sizes divided by Program.DPI.
+        /// </summary>
+        public static void ApplyTo(Control form, Dictionary<string, SetFormProperty> table)
+        {
+            foreach (KeyValuePair<string, SetFormProperty> item in table)
+            {
+                Control[] found = form.Controls.Find(item.Key, true);
+                if (found.Length > 0)
+                {
+                    found[0].Size = item.Value.m_Size;
+                    found[0].Location = item.Value.m_Point;
+                    found[0].Font = new Font("Microsoft Sans Serif", System.Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
+                }
+            }
+        }
+
         public class SetFormProperty
         {
             public Size m_Size;

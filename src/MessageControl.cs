@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DataBase_Generator;
@@ -19,7 +18,7 @@ namespace Database_Generator
         public MessageControl()
         {
             InitializeComponent();
-            GetOutMainUI();
+            Form_property.ApplyTo(this, Form_property.MesageFormUI);
             pictureBox1.Image = SystemIcons.Warning.ToBitmap();
             lblConfirm.Text = lang.GetString(English_Mapping_Table.YES);
             lblCancel.Text = lang.GetString(English_Mapping_Table.CANCEL);
@@ -59,23 +58,6 @@ namespace Database_Generator
         private void lblCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
-        }
-
-        /// <summary>
-        /// Applies Form_property.MesageFormUI, with the font sizes divided by Program.DPI.
-        /// </summary>
-        private void GetOutMainUI()
-        {
-            foreach (KeyValuePair<string, Form_property.SetFormProperty> item in Form_property.MesageFormUI)
-            {
-                Control[] found = this.Controls.Find(item.Key, true);
-                if (found.Length > 0)
-                {
-                    found[0].Size = item.Value.m_Size;
-                    found[0].Location = item.Value.m_Point;
-                    found[0].Font = new Font("Microsoft Sans Serif", Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
-                }
-            }
         }
     }
 }

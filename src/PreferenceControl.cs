@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using DataBase_Generator;
 
@@ -35,7 +33,7 @@ namespace Database_Generator
         public PreferenceControl()
         {
             InitializeComponent();
-            GetOutMainUI();
+            Form_property.ApplyTo(this, Form_property.PreferenceFormUI);
             TranslateUI();
         }
 
@@ -120,23 +118,6 @@ namespace Database_Generator
                 main.PageID = main.prePage;
                 main.VisibleControl(main.PageID);
                 main.SetPageMenuStatus();
-            }
-        }
-
-        /// <summary>
-        /// Applies Form_property.PreferenceFormUI, with the font sizes divided by Program.DPI.
-        /// </summary>
-        private void GetOutMainUI()
-        {
-            foreach (KeyValuePair<string, Form_property.SetFormProperty> item in Form_property.PreferenceFormUI)
-            {
-                Control[] found = this.Controls.Find(item.Key, true);
-                if (found.Length > 0)
-                {
-                    found[0].Size = item.Value.m_Size;
-                    found[0].Location = item.Value.m_Point;
-                    found[0].Font = new Font("Microsoft Sans Serif", Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
-                }
             }
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DataBase_Generator;
@@ -44,7 +43,7 @@ namespace Database_Generator
         public ReplaceDeviceControl()
         {
             InitializeComponent();
-            GetOutMainUI();
+            Form_property.ApplyTo(this, Form_property.ReplaceFormUI);
             pictureBox1.Image = SystemIcons.Warning.ToBitmap();
             SetPrepareWaitingMode();
             TranslateUI();
@@ -271,23 +270,6 @@ namespace Database_Generator
                 case Mode.Warning:
                     closeEvent();
                     break;
-            }
-        }
-
-        /// <summary>
-        /// Applies Form_property.ReplaceFormUI, with the font sizes divided by Program.DPI.
-        /// </summary>
-        private void GetOutMainUI()
-        {
-            foreach (KeyValuePair<string, Form_property.SetFormProperty> item in Form_property.ReplaceFormUI)
-            {
-                Control[] found = this.Controls.Find(item.Key, true);
-                if (found.Length > 0)
-                {
-                    found[0].Size = item.Value.m_Size;
-                    found[0].Location = item.Value.m_Point;
-                    found[0].Font = new Font("Microsoft Sans Serif", Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
-                }
             }
         }
     }

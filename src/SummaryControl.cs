@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using DataBase_Generator;
 
@@ -23,7 +21,7 @@ namespace Database_Generator
         public SummaryControl()
         {
             InitializeComponent();
-            GetOutMainUI();
+            Form_property.ApplyTo(this, Form_property.SummaryFormUI);
             TranslateUI();
         }
 
@@ -68,23 +66,6 @@ namespace Database_Generator
         private void btnCancel_Click(object sender, EventArgs e)
         {
             exitSummaryEvent(false);
-        }
-
-        /// <summary>
-        /// Applies Form_property.SummaryFormUI, with the font sizes divided by Program.DPI.
-        /// </summary>
-        private void GetOutMainUI()
-        {
-            foreach (KeyValuePair<string, Form_property.SetFormProperty> item in Form_property.SummaryFormUI)
-            {
-                Control[] found = this.Controls.Find(item.Key, true);
-                if (found.Length > 0)
-                {
-                    found[0].Size = item.Value.m_Size;
-                    found[0].Location = item.Value.m_Point;
-                    found[0].Font = new Font("Microsoft Sans Serif", Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
-                }
-            }
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -19,7 +18,7 @@ namespace Database_Generator
         public WaitingControl()
         {
             InitializeComponent();
-            GetOutMainUI();
+            Form_property.ApplyTo(this, Form_property.WaitFormUI);
         }
 
         public WaitingControl(FormStartPosition position) : this()
@@ -76,23 +75,6 @@ namespace Database_Generator
                 using (SolidBrush brush = new SolidBrush(Color.FromArgb(shade, shade, shade)))
                 {
                     e.Graphics.FillEllipse(brush, x, y, 8, 8);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Applies Form_property.WaitFormUI, with the font sizes divided by Program.DPI.
-        /// </summary>
-        private void GetOutMainUI()
-        {
-            foreach (KeyValuePair<string, Form_property.SetFormProperty> item in Form_property.WaitFormUI)
-            {
-                Control[] found = this.Controls.Find(item.Key, true);
-                if (found.Length > 0)
-                {
-                    found[0].Size = item.Value.m_Size;
-                    found[0].Location = item.Value.m_Point;
-                    found[0].Font = new Font("Microsoft Sans Serif", Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
                 }
             }
         }

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using DataBase_Generator;
 
@@ -22,7 +20,7 @@ namespace Database_Generator
         public WelcomeForm()
         {
             InitializeComponent();
-            GetOutMainUI();
+            Form_property.ApplyTo(this, Form_property.WelcomeFormUI);
             label.Text = lang.GetString(English_Mapping_Table.ADD_DEVICE_TO_MY_LIBRARY);
             label1.Text = lang.GetString(English_Mapping_Table.ADD_NEW_DEVICE);
             label2.Text = lang.GetString(English_Mapping_Table.ADD_DEVICE_FROM_QUATATO);
@@ -56,23 +54,6 @@ namespace Database_Generator
             GlobalHelper.IsShowAddDeviceForm = !checkBox.Checked;
             IniFiles ini = new IniFiles(Application.StartupPath + "\\cfg.ini");
             ini.WriteBool("SHOW", "IsShowAddDeviceForm", GlobalHelper.IsShowAddDeviceForm);
-        }
-
-        /// <summary>
-        /// Applies Form_property.WelcomeFormUI, with the font sizes divided by Program.DPI.
-        /// </summary>
-        private void GetOutMainUI()
-        {
-            foreach (KeyValuePair<string, Form_property.SetFormProperty> item in Form_property.WelcomeFormUI)
-            {
-                Control[] found = this.Controls.Find(item.Key, true);
-                if (found.Length > 0)
-                {
-                    found[0].Size = item.Value.m_Size;
-                    found[0].Location = item.Value.m_Point;
-                    found[0].Font = new Font("Microsoft Sans Serif", Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
-                }
-            }
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using DataBase_Generator;
@@ -17,7 +15,7 @@ namespace Database_Generator
         public frmAbout()
         {
             InitializeComponent();
-            GetOutMainUI();
+            Form_property.ApplyTo(this, Form_property.frmAboutFormUI);
             labelTitle.Text = lang.GetString(English_Mapping_Table.ABOUT);
             this.Text = labelTitle.Text;
             Assembly assembly = Assembly.GetExecutingAssembly();
@@ -30,23 +28,6 @@ namespace Database_Generator
         private void lblClose_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-        /// <summary>
-        /// Applies Form_property.frmAboutFormUI, with the font sizes divided by Program.DPI.
-        /// </summary>
-        private void GetOutMainUI()
-        {
-            foreach (KeyValuePair<string, Form_property.SetFormProperty> item in Form_property.frmAboutFormUI)
-            {
-                Control[] found = this.Controls.Find(item.Key, true);
-                if (found.Length > 0)
-                {
-                    found[0].Size = item.Value.m_Size;
-                    found[0].Location = item.Value.m_Point;
-                    found[0].Font = new Font("Microsoft Sans Serif", Convert.ToSingle(item.Value.m_FontSize / Program.DPI), item.Value.m_FontBolder ? FontStyle.Bold : FontStyle.Regular);
-                }
-            }
         }
     }
 }
