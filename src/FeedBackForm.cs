@@ -49,13 +49,7 @@ namespace Database_Generator
         /// </summary>
         public void AddReturnMessage(string msg, bool isWait)
         {
-            if (isLastWait && textResult.Lines.Length > 0)
-            {
-                List<string> lines = new List<string>(textResult.Lines);
-                lines.RemoveAt(lines.Count - 1);
-                textResult.Lines = lines.ToArray();
-            }
-            textResult.AppendText((textResult.TextLength > 0 ? Environment.NewLine : "") + msg);
+            GlobalHelper.AppendLine(textResult, msg, isLastWait);
             isLastWait = isWait;
         }
 
@@ -63,7 +57,7 @@ namespace Database_Generator
         {
             if (!string.IsNullOrEmpty(msg))
             {
-                textError.AppendText((textError.TextLength > 0 ? Environment.NewLine : "") + msg);
+                GlobalHelper.AppendLine(textError, msg, false);
             }
             if (isFinish)
             {

@@ -34,13 +34,7 @@ namespace Database_Generator
         /// </summary>
         public void AddReturnMessage(string msg, bool isWait)
         {
-            if (isLastWait && richTextBox1.Lines.Length > 0)
-            {
-                List<string> lines = new List<string>(richTextBox1.Lines);
-                lines.RemoveAt(lines.Count - 1);
-                richTextBox1.Lines = lines.ToArray();
-            }
-            richTextBox1.AppendText((richTextBox1.TextLength > 0 ? Environment.NewLine : "") + msg);
+            GlobalHelper.AppendLine(richTextBox1, msg, isLastWait);
             isLastWait = isWait;
         }
 
@@ -48,7 +42,7 @@ namespace Database_Generator
         {
             if (!string.IsNullOrEmpty(msg))
             {
-                textError.AppendText((textError.TextLength > 0 ? Environment.NewLine : "") + msg);
+                GlobalHelper.AppendLine(textError, msg, false);
             }
             if (isFinish)
             {
