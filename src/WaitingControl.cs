@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Database_Generator
@@ -64,19 +63,7 @@ namespace Database_Generator
 
         private void pictureBox_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            float radius = pictureBox.Width / 2f - 6;
-            for (int i = 0; i < 8; i++)
-            {
-                double angle = Math.PI * i / 4;
-                float x = pictureBox.Width / 2f + (float)(radius * Math.Cos(angle)) - 4;
-                float y = pictureBox.Height / 2f + (float)(radius * Math.Sin(angle)) - 4;
-                int shade = i == spinnerStep ? 40 : 200;
-                using (SolidBrush brush = new SolidBrush(Color.FromArgb(shade, shade, shade)))
-                {
-                    e.Graphics.FillEllipse(brush, x, y, 8, 8);
-                }
-            }
+            GlobalHelper.PaintSpinner(e.Graphics, pictureBox.Size, spinnerStep);
         }
     }
 }
