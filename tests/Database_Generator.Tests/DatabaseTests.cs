@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace Database_Generator.Tests
@@ -236,37 +235,15 @@ namespace Database_Generator.Tests
         private string Library(string name, string marker, params string[] statements)
         {
             string path = Path.Combine(folder, name);
-            string schema = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(AccessHelper).Assembly.Location), "Schema.sql"));
             var all = new List<string>();
             if (!statements.Any(s => s.StartsWith("CREATE TABLE")))
-                all.Add(schema);
+                all.Add(TestLibrary.Schema);
             if (marker != null)
                 all.Add("INSERT INTO T_Model_Info(" + ModelColumns + ") VALUES('Quatato',1,'DB_Version',99999999,'',3," + marker + ",0,0,0,0,0,0,'','','','')");
-            all.AddRange(statements);
-            using (var conn = new SqliteConnection("Data Source=" + path))
-            {
-                conn.Open();
-                foreach (string sql in all)
-                    using (var cmd = new SqliteCommand(sql, conn))
-                        cmd.ExecuteNonQuery();
-            }
-            return path;
+            return TestLibrary.Create(path, all.Concat(statements));
         }
 
-        /// <summary>Rows read straight from the file, every value as text.</summary>
-        private static List<object[]> Query(string path, string sql)
-        {
-            var rows = new List<object[]>();
-            using (var conn = new SqliteConnection("Data Source=" + path))
-            {
-                conn.Open();
-                using (var cmd = new SqliteCommand(sql, conn))
-                using (SqliteDataReader reader = cmd.ExecuteReader())
-                    while (reader.Read())
-                        rows.Add(Enumerable.Range(0, reader.FieldCount).Select(i => reader.IsDBNull(i) ? null : (object)Convert.ToString(reader.GetValue(i))).ToArray());
-            }
-            return rows;
-        }
+        private static List<object[]> Query(string path, string sql) => TestLibrary.Query(path, sql);
 
         private static string Hex(string text) => string.Concat(text.Select(c => ((int)c).ToString("X2")));
 

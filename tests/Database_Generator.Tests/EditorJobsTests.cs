@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DataBase_Generator;
-using Mono.Data.Sqlite;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -467,32 +466,11 @@ namespace Database_Generator.Tests
         private string Library(string name, string marker, params string[] statements)
         {
             string path = Path.Combine(folder, name);
-            var all = new List<string> { File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(AccessHelper).Assembly.Location), "Schema.sql")) };
-            all.Add(Model("'Quatato',1,'DB_Version',99999999,'',3," + marker + ",0,0,0,0,0,0,'','','',''"));
-            all.AddRange(statements);
-            using (var conn = new SqliteConnection("Data Source=" + path))
-            {
-                conn.Open();
-                foreach (string sql in all)
-                    using (var command = new SqliteCommand(sql, conn))
-                        command.ExecuteNonQuery();
-            }
-            return path;
+            var all = new[] { TestLibrary.Schema, Model("'Quatato',1,'DB_Version',99999999,'',3," + marker + ",0,0,0,0,0,0,'','','',''") };
+            return TestLibrary.Create(path, all.Concat(statements));
         }
 
         /// <summary>Rows read straight from the own library file, every value as text.</summary>
-        private List<object[]> Query(string sql)
-        {
-            var rows = new List<object[]>();
-            using (var conn = new SqliteConnection("Data Source=" + my))
-            {
-                conn.Open();
-                using (var command = new SqliteCommand(sql, conn))
-                using (SqliteDataReader reader = command.ExecuteReader())
-                    while (reader.Read())
-                        rows.Add(Enumerable.Range(0, reader.FieldCount).Select(i => reader.IsDBNull(i) ? null : (object)Convert.ToString(reader.GetValue(i))).ToArray());
-            }
-            return rows;
-        }
+        private List<object[]> Query(string sql) => TestLibrary.Query(my, sql);
     }
 }

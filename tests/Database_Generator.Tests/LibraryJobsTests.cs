@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using Mono.Data.Sqlite;
 using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
@@ -120,7 +119,7 @@ namespace Database_Generator.Tests
         public string Library(string name, string marker, IEnumerable<Dev> devices = null, params string[] statements)
         {
             string path = Path.Combine(Folder, name);
-            var all = new List<string> { File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "Schema.sql")) };
+            var all = new List<string> { TestLibrary.Schema };
             if (marker != null)
                 all.Add("INSERT INTO T_Model_Info VALUES('Quatato',1,'DB_Version',99999999,'',3," + marker + ",0,0,0,0,0,0,'','','','')");
             var tables = new Dictionary<string, string> { { "IO", "01T_IOAction" }, { "RELAY", "02T_RelayAction" }, { "IR", "04T_IRAction" }, { "UART", "08T_UARTAction" }, { "LAN", "16T_LANAction" } };
@@ -135,13 +134,7 @@ namespace Database_Generator.Tests
                     all.Add($"INSERT INTO {table.Substring(2)}(action_index,action_id,action_name,action_cmd,misc) VALUES('{key}_1_{table.Substring(0, 2)}',12,'Power On','50574F4E0D','')");
                 }
             }
-            all.AddRange(statements);
-            using (var conn = new SqliteConnection("Data Source=" + path))
-            {
-                conn.Open();
-                new SqliteCommand(string.Join(";\n", all), conn).ExecuteNonQuery();
-            }
-            return path;
+            return TestLibrary.Create(path, all.Concat(statements));
         }
 
         public void Dispose()
@@ -259,18 +252,7 @@ namespace Database_Generator.Tests
         }
 
         /// <summary>Rows read from the file, values joined by ':'.</summary>
-        private static List<string> Query(string path, string sql)
-        {
-            var rows = new List<string>();
-            using (var conn = new SqliteConnection("Data Source=" + path))
-            {
-                conn.Open();
-                using (SqliteDataReader reader = new SqliteCommand(sql, conn).ExecuteReader())
-                    while (reader.Read())
-                        rows.Add(string.Join(":", Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue)));
-            }
-            return rows;
-        }
+        private static List<string> Query(string path, string sql) => TestLibrary.Query(path, sql).Select(row => string.Join(":", row)).ToList();
 
         private List<string> Models(string path, string where = "dev_type_id <> 99999999", string column = "model_name") =>
             Query(path, $"select {column} from T_Model_Info where {where} order by model_name");

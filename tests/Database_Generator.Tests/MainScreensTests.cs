@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Database_Generator;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace Database_Generator.Tests
@@ -249,30 +248,8 @@ namespace Database_Generator.Tests
             }
         }
 
-        private static void CreateLibrary(string path)
-        {
-            string actionColumns = "(id INTEGER PRIMARY KEY AUTOINCREMENT, action_index TEXT(50), action_id INT, action_name TEXT(70) COLLATE NOCASE, action_cmd NTEXT, action_cfg NTEXT, action_type TEXT(50), return_message NTEXT, tested INT, action_param NTEXT, group_name NTEXT, misc NTEXT)";
-            var ddl = new List<string>
-            {
-                "CREATE TABLE T_Model_Info (mfr_name NTEXT COLLATE NOCASE, mfr_id INT, dev_type_name NTEXT COLLATE NOCASE, dev_type_id INT, model_name NTEXT COLLATE NOCASE, model_id INT, ctrlTyp NTEXT COLLATE NOCASE, version INT, ioNum INT, irNum INT, relayNum INT, rs232Num INT, rs422Num INT, rs485Num INT DEFAULT 0, source TEXT(50) COLLATE NOCASE, create_date TEXT(50), input_mode TEXT(50), protocol_type TEXT(50))",
-                "CREATE TABLE T_Action_Info (action_id INT, action_name TEXT(70) COLLATE NOCASE)",
-                "CREATE TABLE T_DevCfg (cfgIndex TEXT(50), devCfg NTEXT, advancedCfg NTEXT)",
-                "CREATE TABLE T_DataSheet (ModelID INTEGER PRIMARY KEY AUTOINCREMENT, action_index TEXT(50), db_Version INT, version TEXT(50) COLLATE NOCASE, Dev_Des NTEXT, Dev_Note NTEXT, ver_Sequence INT)",
-                "INSERT INTO T_Model_Info VALUES('Quatato',1,'DB_Version',99999999,'',3,'IO/RELAY/IR/UART',8,0,0,0,0,0,0,'','','','')",
-            };
-            ddl.AddRange(new[] { "T_IOAction", "T_IRAction", "T_RelayAction", "T_UARTAction", "T_LANAction" }.Select(t => "CREATE TABLE " + t + " " + actionColumns));
-            using (var conn = new SqliteConnection("Data Source=" + path))
-            {
-                conn.Open();
-                foreach (string sql in ddl)
-                {
-                    using (var command = new SqliteCommand(sql, conn))
-                    {
-                        command.ExecuteNonQuery();
-                    }
-                }
-            }
-        }
+        private static void CreateLibrary(string path) => TestLibrary.Create(path, new[] { TestLibrary.Schema,
+            "INSERT INTO T_Model_Info VALUES('Quatato',1,'DB_Version',99999999,'',3,'IO/RELAY/IR/UART',8,0,0,0,0,0,0,'','','','')" });
 
         [Fact]
         public void RenamedCategoryKeepsTheDevicesCommandsSettingsAndDescription()
