@@ -863,6 +863,7 @@ namespace Database_Generator
             DataTable  dataBase = AccessHelper.ExecuteQuery(conn, sql);
 
             string indexChkRedundancy = string.Empty;
+            bool isHexMode = false;
             for (int i = 0; i < dataBase.Rows.Count; i++)
             {
                 string action_cmd = dataBase.Rows[i]["action_cmd"].ToString();
@@ -871,10 +872,11 @@ namespace Database_Generator
                 if (!indexChkRedundancy.Equals(action_index))
                 {
                     indexChkRedundancy = action_index;
-                    if (!IsCmdHexMode(conn, action_index))
-                    {
-                        AddEscapeToDoubleQuote(tableName, action_id, action_index, action_cmd, conn);
-                    }
+                    isHexMode = IsCmdHexMode(conn, action_index);
+                }
+                if (!isHexMode)
+                {
+                    AddEscapeToDoubleQuote(tableName, action_id, action_index, action_cmd, conn);
                 }
             }
         }

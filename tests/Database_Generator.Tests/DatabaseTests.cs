@@ -163,7 +163,7 @@ namespace Database_Generator.Tests
                     + "('Sony',12,'Projector',3,'VPL-1',45,'UART',1,0,0,0,1,0,'',''),('Acme',3,'Switcher',4,'SW-1',5,'UART',1,0,0,0,1,0,'','')",
                 "INSERT INTO T_Action_Info VALUES(1,'Power On'),(2,'Volume Up')",
                 "INSERT INTO T_DevCfg VALUES('3_4_5_1_08','cfg=8,Interval=0')",
-                "INSERT INTO T_UARTAction(action_index,action_id,action_name,action_cmd) VALUES('3_4_5_1_08',2,'Volume Up','" + hexQuote + "')");
+                "INSERT INTO T_UARTAction(action_index,action_id,action_name,action_cmd) VALUES('3_4_5_1_08',2,'Volume Up','" + hexQuote + "'),('3_4_5_1_08',1,'Power On','" + hexQuote + "')");
             ProgramField("myLibrary", my);
             ProgramField("quatatoLibrary", vendor);
             ProgramField("backUp", Path.Combine(folder, "backup-"));
@@ -181,7 +181,8 @@ namespace Database_Generator.Tests
                 Query(my, "select action_id || ':' || action_name from T_Action_Info order by rowid").Select(r => r[0]));
             object[] uart = Query(my, "select action_index, action_id, action_cmd from T_UARTAction")[0];
             Assert.Equal(new object[] { acme + "_08", "2000000001" }, uart.Take(2));
-            Assert.Contains("\\\"", Ascii((string)uart[2]));
+            // every command of the device has its quotes escaped, not only the first
+            Assert.All(Query(my, "select action_cmd from T_UARTAction"), r => Assert.Contains("\\\"", Ascii((string)r[0])));
             foreach (string table in new[] { "T_IOAction", "T_IRAction", "T_RelayAction", "T_UARTAction", "T_LANAction" })
                 Assert.Equal(12, AccessHelper.GetTableFieldNameList(AccessHelper.connMy, table).Count);
             Assert.DoesNotContain("t_model_temp", AccessHelper.GetTableNameList(AccessHelper.connMy));
