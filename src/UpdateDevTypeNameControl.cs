@@ -26,13 +26,13 @@ namespace Database_Generator
         }
 
         /// <summary>
-        /// The old categories are those of My Library's devices; ids from 90000002 on are not
-        /// devices (the list pages hide them too).
+        /// The old categories are those of My Library's devices, in the range the list pages show:
+        /// below 90000002, or the program's own ids above 99999999 (from 2000000001 on).
         /// </summary>
         private void UpdateDevTypeNameControl_Load(object sender, EventArgs e)
         {
-            string sql = "select distinct dev_type_name, dev_type_id from T_Model_Info where dev_type_id < :maxId order by dev_type_name";
-            OleDbParameter[] parameters = { new OleDbParameter("maxId", 90000002) };
+            string sql = "select distinct dev_type_name, dev_type_id from T_Model_Info where (dev_type_id < :maxId or dev_type_id > :ownIds) order by dev_type_name";
+            OleDbParameter[] parameters = { new OleDbParameter("maxId", 90000002), new OleDbParameter("ownIds", 99999999) };
             DataTable dt = AccessHelper.ExecuteQuery(AccessHelper.connMy, sql, parameters);
             foreach (DataRow row in dt.Rows)
             {
