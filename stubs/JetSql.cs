@@ -2,7 +2,8 @@
 // Translated: :name markers (bound by position), [;database=PATH;pwd=...].Table (ATTACH), InStr/LCase,
 // Access DDL (counter primary key, ALTER COLUMN by rebuilding the table, text columns compared without case),
 // UPDATE ... JOIN ... SET, SELECT ... INTO, INSERT INTO t SELECT cols without a column list, '+' next to a text
-// literal as concatenation, and Jet's "a.col" names of joined columns. Integers come back as Int32, as Jet's Long.
+// literal as concatenation, a number run into the next word ("version=1or" reads as "1 or", as in Jet),
+// and Jet's "a.col" names of joined columns. Integers come back as Int32, as Jet's Long.
 #pragma warning disable CS0436
 using System.Collections.Generic;
 using System.IO;
@@ -23,7 +24,7 @@ namespace System.Data.OleDb
         private static readonly Regex InsertSelect = new Regex(@"^insert\s+into\s+(?<table>[\w.]+)\s+select\s+(?<list>[^']+?)\s+from\s", Options);
         private static readonly Regex UpdateJoin = new Regex(@"^update\s+(?<table>\w+)\s+as\s+(?<alias>\w+)\s+(?<join>(?:left|right|inner)\s+join\s+.+?)\s+set\s+(?<set>.+?)(?:\s+where\s+(?<where>.+))?$", Options);
         private static readonly Regex SelectJoin = new Regex(@"^select\s+(?<list>[^']+?)\s+from\s+(?<t1>[\w.]+)\s+as\s+(?<a1>\w+)\s+(?:left|right|inner)\s+join\s+(?<t2>[\w.]+)\s+as\s+(?<a2>\w+)\s", Options);
-        private static readonly Regex Tokens = new Regex(@"'(?:[^']|'')*'|:\w+|\+");
+        private static readonly Regex Tokens = new Regex(@"'(?:[^']|'')*'|:\w+|\+|\b\d+(?=[A-Za-z_])");
         private static bool functionsRegistered;
 
         internal static void RegisterFunctions()
@@ -169,6 +170,8 @@ namespace System.Data.OleDb
             {
                 if (token.Value[0] == ':')
                     return "?";
+                if (char.IsDigit(token.Value[0]))
+                    return token.Value + " ";
                 if (token.Value != "+")
                     return token.Value;
                 string before = sql.Substring(0, token.Index).TrimEnd(), after = sql.Substring(token.Index + 1).TrimStart();
