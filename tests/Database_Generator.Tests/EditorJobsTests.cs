@@ -401,6 +401,24 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
+        public void J44_RightClickOnATestedRowOffersUntestAndTheSaveStoresIt()
+        {
+            AccessHelper.ExecuteNonQuery(AccessHelper.connMy, CommandType.Text, "update T_UARTAction set tested=1");
+            OpenSony();
+            SerialControl serial = Get<SerialControl>("serialControl");
+            DataGridView view = View(serial);
+            Rectangle cell = view.GetCellDisplayRectangle(1, 0, false);
+            Raise(view, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0));
+            ContextMenuStrip untest = Get<ContextMenuStrip>(serial, "contextMenuStrip1");
+            Assert.True(untest.Visible);
+            Assert.False(Get<ContextMenuStrip>(serial, "dataRowcontextMenuStrip").Visible);
+            untest.Items[0].PerformClick();
+            untest.Close();
+            Get<Button>("btnSave").PerformClick();
+            Assert.Equal("0", Query("select tested from T_UARTAction").Single()[0]);
+        }
+
+        [Fact]
         public void UpdateKeepsTheStoredLanSettingsOfItsOwnRowOnly()
         {
             OpenSony();
