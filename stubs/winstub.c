@@ -8,7 +8,8 @@
  * - GetDC/GetDeviceCaps/ReleaseDC: a 96 dpi screen; CreateRoundRectRgn: a libgdiplus GpRegion*,
  *   which is what Mono's Region.FromHrgn takes as an HRGN.
  * - SendMessage: writes the WM_COPYDATA it is given to standard error; FindWindow finds nothing;
- *   GetAsyncKeyState reports no key down.
+ *   GetAsyncKeyState reads the keys the program asks about (Ctrl, C, V) from the X display's key
+ *   map through libX11, and reports no key down without a display.
  * - WinVerifyTrust and MiniDumpWriteDump fail as Windows does when it cannot verify or dump.
  * - checkProntoFormat checks the published Pronto hex format. convertToDrarotec stands in for the
  *   third party's converter into the controller's IR frame, which is not available: it packs the
@@ -43,7 +44,31 @@ int SHGetSpecialFolderPath(void *hwnd, char *path, int csidl, int create)
     return 1;
 }
 
-short GetAsyncKeyState(int vKey) { return 0; }
+typedef struct _XDisplay Display;
+extern Display *XOpenDisplay(const char *name);
+extern int XQueryKeymap(Display *display, char keys[32]);
+extern unsigned char XKeysymToKeycode(Display *display, unsigned long keysym);
+
+static int KeyHeld(Display *display, const char keys[32], unsigned long keysym)
+{
+    unsigned char code = XKeysymToKeycode(display, keysym);
+    return code != 0 && (keys[code / 8] & (1 << (code % 8)));
+}
+
+short GetAsyncKeyState(int vKey)
+{
+    static Display *display;
+    char keys[32];
+    int held = 0;
+    if (!display && !(display = XOpenDisplay(NULL)))
+        return 0;
+    XQueryKeymap(display, keys);
+    if (vKey == 0x11) /* VK_CONTROL: either Control keysym */
+        held = KeyHeld(display, keys, 0xffe3) || KeyHeld(display, keys, 0xffe4);
+    else if (vKey == 'C' || vKey == 'V') /* the keysyms c and v */
+        held = KeyHeld(display, keys, vKey + 0x20);
+    return held ? (short)0x8000 : 0;
+}
 
 void *GetDC(void *hwnd) { return (void *)1; }
 
