@@ -41,7 +41,7 @@ namespace Database_Generator.Tests
 
         public static readonly Dev[] MyDevices = new[] { "UART", "IR", "RELAY" }.Select((c, i) => ("Cam", 40, "Camera", 18, "Cam-" + (i + 1), 300 + i, c, ""))
             .Concat(new[] { "IR", "UART", "IR/LAN" }.Select((c, i) => ("Expo", 41, "Tuner", 27, "Exp-" + (i + 1), 310 + i, c, "")))
-            .Concat(Enumerable.Range(0, 4).Select(i => ("Acme", 30, "Projector", 3, "Dup" + i, 100 + i, "IR", ""))).Append(("Ren", 42, "Game Console", 33, "Ren-1", 320, "IO", "")).ToArray();
+            .Concat(Enumerable.Range(0, 4).Select(i => ("Acme", 30, "Projector", 3, "Dup" + i, 100 + i, "IR", ""))).Append(("Ren", 42, "Recorder", 2000000002, "Ren-1", 320, "IO", "")).ToArray();
 
         public LibraryJobsFixture()
         {
@@ -448,6 +448,23 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
+        public void DevicesNumberedTheProgramsOwnWayAreImportedFromAnotherLibrary()
+        {
+            // as a library exported from My Library has them: every id from 2000000001 on; Exp-2 is in My Library already
+            Show(4, "myLibraryControl");
+            Open(fx.Library("Own.vkd", Own + 8, new Dev[] { ("Expo", 2000000001, "Tuner", 2000000001, "Exp-2", 2000000001, "UART", ""),
+                ("Own", 2000000002, "Recorder", 2000000002, "Own-1", 2000000002, "UART", ""), ("Own", 2000000002, "Recorder", 2000000002, "Own-2", 2000000003, "UART", "") }));
+            var other = Page("otherLibraryControl");
+            Tick(other, "Exp-2", "Own-1", "Own-2");
+            Tap(other, "btnImport");
+            var question = other.cmd.m_OpaqueLayer.replaceCtrl;
+            fx.Until(() => Find<Label>(question, "labelSkip").Visible);
+            Tap(question, "labelSkip");
+            fx.Until(() => fx.Form.PageID == "MyData Page" && ImportDeviceControl.isFristAdd);
+            Assert.Equal(new[] { "Exp-2", "Own-1", "Own-2" }, Models(fx.My, "model_name in ('Exp-2', 'Own-1', 'Own-2')").OrderBy(m => m));
+        }
+
+        [Fact]
         public void DuplicateDeleteAndDeleteTickedWorkOnMyLibrary()
         {
             var my = Show(4, "myLibraryControl");
@@ -516,18 +533,22 @@ namespace Database_Generator.Tests
         [Fact]
         public void RenamedCategoryIsShownInMyLibrary()
         {
+            // the category was made by the editor, with an id of the program's own numbering
             var my = Show(4, "myLibraryControl");
+            string computer = null;
             other = form =>
             {
                 if (!(form is UpdateDevTypeNameControl))
                     return false;
-                foreach (var (combo, text) in new[] { ("comboOld", "Game Console"), ("comboNew", "Computer") })
+                foreach (var (combo, text) in new[] { ("comboOld", "Recorder"), ("comboNew", "Computer") })
                     Find<ComboBox>(form, combo).SelectedItem = Find<ComboBox>(form, combo).Items.Cast<ComboboxItem>().First(i => i.Text == text);
+                computer = ((ComboboxItem)Find<ComboBox>(form, "comboNew").SelectedItem).Value.ToString();
                 Find<Button>(form, "btnOK").PerformClick();
                 return true;
             };
             Menu("updateTypeNameMenuItem_Click");
             Assert.Equal("Computer", Column(my, "dev_type_name")[Column(my).IndexOf("Ren-1")]);
+            Assert.Equal("Power On", Query(fx.My, "select action_name from T_IOAction where action_index = '42_" + computer + "_320_1_01'")[0]);
         }
 
         [Fact]
