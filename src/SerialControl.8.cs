@@ -738,10 +738,14 @@ namespace Database_Generator
 
                 // A row with its own menu (a tested row's Untest) shows that one, as the grid does
                 // on Windows. Mono raises MouseDown before CellMouseDown, which gives the row its menu.
+                ContextMenuStrip menu = dataRowcontextMenuStrip;
                 int row = dataGridView.HitTest(e.X, e.Y).RowIndex;
                 if (row >= 0)
+                {
                     dataGridView_CellMouseDown(sender, new DataGridViewCellMouseEventArgs(-1, row, e.X, e.Y, e));
-                (row >= 0 && dataGridView.Rows[row].ContextMenuStrip != null ? dataGridView.Rows[row].ContextMenuStrip : dataRowcontextMenuStrip).Show(this, new Point(e.X, e.Y));
+                    menu = dataGridView.Rows[row].ContextMenuStrip ?? menu;
+                }
+                menu.Show(this, new Point(e.X, e.Y));
             }
         }
 

@@ -179,10 +179,10 @@ namespace Database_Generator.Tests
             Assert.Equal(new object[] { acme + "_08", "cfg=8,Interval=0,rs232", "" }, Query(my, "select cfgIndex, devCfg, ifnull(advancedCfg, '') from T_DevCfg")[0]);
             Assert.Equal(new object[] { "100000001:Power On", "2000000001:Volume Up", "13:Power Off", "30:Mute" },
                 Query(my, "select action_id || ':' || action_name from T_Action_Info order by rowid").Select(r => r[0]));
-            object[] uart = Query(my, "select action_index, action_id, action_cmd from T_UARTAction")[0];
-            Assert.Equal(new object[] { acme + "_08", "2000000001" }, uart.Take(2));
+            var uart = Query(my, "select action_index, action_id, action_cmd from T_UARTAction");
+            Assert.Equal(new object[] { acme + "_08", "2000000001" }, uart[0].Take(2));
             // every command of the device has its quotes escaped, not only the first
-            Assert.All(Query(my, "select action_cmd from T_UARTAction"), r => Assert.Contains("\\\"", Ascii((string)r[0])));
+            Assert.All(uart, r => Assert.Contains("\\\"", Ascii((string)r[2])));
             foreach (string table in new[] { "T_IOAction", "T_IRAction", "T_RelayAction", "T_UARTAction", "T_LANAction" })
                 Assert.Equal(12, AccessHelper.GetTableFieldNameList(AccessHelper.connMy, table).Count);
             Assert.DoesNotContain("t_model_temp", AccessHelper.GetTableNameList(AccessHelper.connMy));
