@@ -44,6 +44,7 @@ namespace Database_Generator.DataModel
             cfg = "";
             interval = "0";
             receiveTime = "300";
+            oldCfg = true;
         }
 
         public virtual void parse(string cfgStr)

@@ -20,7 +20,7 @@ namespace Database_Generator.Tests
             {
                 interval = "500", receiveTime = "2000", feedbackTimeout = "300", kaCmd = "50570D", kaInterval = "5000",
                 checksumType = (int)SerialChecksumType.Modbus, defaultBaudRate = "115200", dataBit = "7",
-                parityBit = "e", stopBit = "2", flowControl = "h", duplexMode = "rs485"
+                parityBit = "e", stopBit = "2", flowControl = "h", duplexMode = "rs485", oldCfg = false
             };
             string text = cfg.generate();
             Assert.StartsWith("cfg=8,", text);
