@@ -158,9 +158,9 @@ namespace Database_Generator.DataModel
                 int wssParamEndIdx = cfgStr.IndexOf(",", wssParamBeginIdx);
                 if (wssParamEndIdx == -1)
                 {
-                    wssParamEndIdx = cfgStr.Length - 1;
+                    wssParamEndIdx = cfgStr.Length;
                 }
-                string wssHexParam = cfgStr.Substring(wssParamBeginIdx + cfgPrefix_webSocketParams.Length + 1, wssParamEndIdx - wssParamBeginIdx - cfgPrefix_webSocketParams.Length);
+                string wssHexParam = cfgStr.Substring(wssParamBeginIdx + cfgPrefix_webSocketParams.Length + 1, wssParamEndIdx - wssParamBeginIdx - cfgPrefix_webSocketParams.Length - 1);
                 //json format, hex-ascii
                 string wssStrParam = GlobalHelper.HexToASCII(wssHexParam);
                 if (webSocketProperties == null)
@@ -289,7 +289,7 @@ namespace Database_Generator.DataModel
                         string[] keyValArray = entryInOriCfg.Split('=');
                         foreach (string prefix in prefixList)
                         {
-                            if (prefixList.Contains(keyValArray[0]))
+                            if (prefixList.Contains(keyValArray[0], StringComparer.OrdinalIgnoreCase))
                             {
                                 oriCfgList.Remove(entryInOriCfg);
                                 break;
@@ -371,7 +371,7 @@ namespace Database_Generator.DataModel
                         string[] keyValArray = entryInOriCfg.Split('=');
                         foreach (string prefix in prefixList)
                         {
-                            if (prefixList.Contains(keyValArray[0]))
+                            if (prefixList.Contains(keyValArray[0], StringComparer.OrdinalIgnoreCase))
                             {
                                 oriCfgList.Remove(entryInOriCfg);
                                 break;

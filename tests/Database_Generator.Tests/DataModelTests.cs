@@ -82,6 +82,24 @@ namespace Database_Generator.Tests
             Assert.Equal("cfg=2,Interval=0", relayRead.generate());
         }
 
+        [Fact]
+        public void LanCfgReadsWebSocketSettingsBeforeAnotherEntryAndReplacesStoredKeysInAnyCase()
+        {
+            var read = new EthernetCfgModel();
+            read.parse(new EthernetCfgModel { port = "80", webSocketProperties = new WebSocketProperties { uriPath = "/ws" } }.generate() + ",Extra=1");
+            Assert.Equal("/ws", read.webSocketProperties.uriPath);
+
+            foreach (var cfg in new[] { new EthernetCfgModel { port = "24" }, new EthernetCfgModel { port = "24", httpProperties = new HttpProperties { authType = "1", timeout = "5" } } })
+            {
+                cfg.oriCfg = "cfg=16,port=23,Foo=1";
+                string text = cfg.generate();
+                read = new EthernetCfgModel();
+                read.parse(text);
+                Assert.Equal("24", read.port);
+                Assert.EndsWith(",Foo=1", text);
+            }
+        }
+
         // ---- JSON of the misc / return_message columns and of advancedCfg ----
 
         [Fact]
