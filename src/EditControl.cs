@@ -806,6 +806,10 @@ namespace Database_Generator
         /// </summary>
         public void ShowSettingsPanel(string mode)
         {
+            for (int i = settingsPanel.Controls.Count - 1; i >= 0; i--)
+            {
+                settingsPanel.Controls[i].Dispose();
+            }
             settingsPanel.Controls.Clear();
             settingsPanel.Visible = true;
 
@@ -1221,6 +1225,7 @@ namespace Database_Generator
                         {
                             isBrother = true;
                             isSquare = false;
+                            isOrig = false;
                             if (actionPar.Substring(squareLBracketTemp[walker]-1, 1).Equals("+"))
                                 isOrig = true; 
                         }
@@ -1785,7 +1790,9 @@ namespace Database_Generator
                 }
                 else
                 {
-                    iResult = AddToMyDataDao.GetCurVersion(intmfr_id, intdev_type_id, intmodel_id, oriFwVersion);
+                    iResult = AddToMyDataDao.GetCurVersion(intmfr_id, intdev_type_id, intmodel_id, textVersion.Text.Trim());
+                    if (iResult == "")
+                        iResult = AddToMyDataDao.GetVersion(intmfr_id, intdev_type_id, intmodel_id);
                     result = intmfr_id.ToString() + "_" + intdev_type_id.ToString() + "_" + intmodel_id.ToString()
                         + "_" + iResult;
                     DataTable dt = new DataTable();
@@ -2091,15 +2098,14 @@ namespace Database_Generator
         }
         /// <summary>
         /// Builds the device-exists prompt text: "'brand ,category ,model, version' " followed by
-        /// two localized messages. Brand, model and version come from the fields; the category
-        /// comes from the loaded-entry field.
+        /// two localized messages. Brand, category, model and version come from the fields.
         /// </summary>
         public string GetQueryText()
         {
             string newBrand = this.comboBrand.Text.Trim();
             string newModel = this.textModel.Text.Trim();
 
-            string query = string.Format("'{0} ,{1} ,{2}, {3}' ", newBrand, category, newModel, this.textVersion.Text.Trim()) + lang.GetString(English_Mapping_Table.DEVICE_EXIST_LIBRARY)+lang.GetString(English_Mapping_Table.REPLACE_DEVICE_WARNING);
+            string query = string.Format("'{0} ,{1} ,{2}, {3}' ", newBrand, this.comboCategory.Text.Trim(), newModel, this.textVersion.Text.Trim()) + lang.GetString(English_Mapping_Table.DEVICE_EXIST_LIBRARY)+lang.GetString(English_Mapping_Table.REPLACE_DEVICE_WARNING);
             return query;
         }
         /// <summary>
@@ -3595,6 +3601,7 @@ namespace Database_Generator
             else
             {
                 this.menuStatusEvent(MainForm.MENUSTATUS.Disable);
+                summaryControl.notifyCfgChangeEvent -= new ChangeCfgDelegate(this.setCfgChanged);
                 summaryControl.notifyCfgChangeEvent += new ChangeCfgDelegate(this.setCfgChanged);
                 this.summaryControl.Visible = true;
                 this.summaryControl.SetTitle(SummaryLalTitle);
@@ -3710,10 +3717,8 @@ namespace Database_Generator
             {
 
                 int pos = textModel.SelectionStart;
-                if (pos == 0)
-                    return;
-                string strChanged = textModel.Text.Substring(pos - 1, 1);
-                if (!GlobalHelper.InputFilter(strChanged))
+                string strChanged = pos == 0 ? string.Empty : textModel.Text.Substring(pos - 1, 1);
+                if (pos > 0 && !GlobalHelper.InputFilter(strChanged))
                 {
                     this.textModel.Text = lastModel;
                     this.textModel.SelectionStart = pos - 1;
