@@ -414,6 +414,7 @@ namespace Database_Generator.EditMessages
         private void buttonNext_Click(object sender, EventArgs e)
         {
             dataGridVariable.Rows.Clear();
+            m_currRowIdx = -1;
             ScriptParser parser = new ScriptParser();
             List<VariableModel> varList = new List<VariableModel>();
             List<FunctionInfo> functionList = new List<FunctionInfo>();
@@ -487,9 +488,9 @@ namespace Database_Generator.EditMessages
             {
                 int scrollOffset = dataGridVariable.VerticalScrollingOffset / 24;   //stands for how many scroll you moved
                 int rowIndex = dataGridVariable.CurrentCell.RowIndex;   //stands for which row of the entire Rows
-                // The X of the Range cell in row 0 is used as the column's left edge for every
-                // row. A cellLeft of 0 is treated as not displayed and hides the editor.
-                int cellLeft = dataGridVariable.GetCellDisplayRectangle(VARIABLE_RANGE_COL_IDX, 0, false).X;     //Get the left position of Range cell
+                // The X of the Range cell in the current row is used as the column's left edge.
+                // A cellLeft of 0 is treated as not displayed and hides the editor.
+                int cellLeft = dataGridVariable.GetCellDisplayRectangle(VARIABLE_RANGE_COL_IDX, rowIndex, false).X;     //Get the left position of Range cell
                 if (CheckRowIsVisible(rowIndex) && cellLeft > 0)
                 {
                     // Y below the header. For example, with a 30 pixel header, current row 5 and 2
@@ -994,7 +995,7 @@ namespace Database_Generator.EditMessages
                     dataGridVariable["DefaultValue", i].Value = copiedVariable.defaultValue;
                     if (rowVariable.type.Equals("STRING", StringComparison.OrdinalIgnoreCase))
                     {
-                        dataGridVariable["Range", i].Value = rowVariable.type.ToUpper();
+                        dataGridVariable["Range", i].Value = "";
                     }
                     else
                     {
@@ -1041,7 +1042,7 @@ namespace Database_Generator.EditMessages
                     dataGridVariable["DefaultValue", i].Value = copiedVariable.defaultValue;
                     if (rowVariable.type.Equals("STRING", StringComparison.OrdinalIgnoreCase))
                     {
-                        dataGridVariable["Range", i].Value = rowVariable.type.ToUpper();
+                        dataGridVariable["Range", i].Value = "";
                     }
                     else
                     {
