@@ -397,6 +397,9 @@ namespace Database_Generator.EditMessages
                             pasteToolStripMenuItem.Enabled = true;
                         else
                             pasteToolStripMenuItem.Enabled = false;
+                        copyToolStripMenuItem.Enabled = true;
+                        duplicateToolStripMenuItem.Enabled = true;
+                        deleteToolStripMenuItem.Enabled = true;
                         // Only tab type 1 shows "Copy to Listen"; tab type 2 hides it.
                         if (m_tabType != 1)
                             copyToListenToolStripMenuItem.Visible = false;
@@ -461,6 +464,9 @@ namespace Database_Generator.EditMessages
         /// </summary>
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             for (int x = 0; x < dataGridView1.ColumnCount; x++)
             {
                 dataGridView1.Rows[e.RowIndex].Cells[x].Style.BackColor = selectedColor;
@@ -529,7 +535,7 @@ namespace Database_Generator.EditMessages
                     return true;
                 }
 
-                if (!IsNamingValid(dataGridView1.CurrentCell.EditedFormattedValue.ToString()))
+                if (dataGridView1.CurrentCell != null && !IsNamingValid(dataGridView1.CurrentCell.EditedFormattedValue.ToString()))
                 {
                     GlobalHelper.ShowWarning(lang.GetString(English_Mapping_Table.STRING_FORMAT_ERROR), FormStartPosition.CenterScreen);
                     return true;
@@ -541,7 +547,7 @@ namespace Database_Generator.EditMessages
 
             // Swallowing Delete keeps the grid from removing rows by keyboard, so rows leave only
             // through the handlers that raise RowDeleted.
-            if (keyData == Keys.Delete)
+            if (keyData == Keys.Delete && !dataGridView1.IsCurrentCellInEditMode)
             {
                 return true;
             }
@@ -568,6 +574,8 @@ namespace Database_Generator.EditMessages
         /// </summary>
         private void dataGridView1_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             if(e.RowIndex == dataGridView1.CurrentCell.RowIndex)            
                 SetRowSelectedColor(e.RowIndex);
             else
@@ -759,7 +767,7 @@ namespace Database_Generator.EditMessages
             List<ScriptModel> list = new List<ScriptModel>();
 
             int length = dataGridView1.SelectedRows.Count;
-            if (length > 0)
+            if (length > 0 && m_tabType != 0)
             {
                 for (int i = 0; i < length; i++)
                 {
@@ -814,8 +822,11 @@ namespace Database_Generator.EditMessages
                     AddRow(data, true);
                 }
                 
-                DataContentEventArgs eventArg = new DataContentEventArgs(scriptModelList[scriptModelList.Count - 1]);
-                RowClicked?.Invoke(null, eventArg);
+                if (scriptModelList.Count > 0)
+                {
+                    DataContentEventArgs eventArg = new DataContentEventArgs(scriptModelList[scriptModelList.Count - 1]);
+                    RowClicked?.Invoke(null, eventArg);
+                }
             }
         }
 
@@ -845,6 +856,7 @@ namespace Database_Generator.EditMessages
                     {
                         copyToolStripMenuItem.Enabled = true;
                         duplicateToolStripMenuItem.Enabled = true;
+                        deleteToolStripMenuItem.Enabled = true;
                         if (m_tabType != 1)
                             copyToListenToolStripMenuItem.Visible = false;
                         else
@@ -866,10 +878,11 @@ namespace Database_Generator.EditMessages
 
             List<ScriptModel> list = new List<ScriptModel>();
 
-            int length = dataGridView1.SelectedRows.Count;
+            var selectedRows = dataGridView1.SelectedRows.Cast<DataGridViewRow>().ToList();
+            int length = selectedRows.Count;
             for (int i = 0; i < length; i++)
             {
-                var data = (ScriptModel)dataGridView1.SelectedRows[i].Cells["Content"].Tag;
+                var data = (ScriptModel)selectedRows[i].Cells["Content"].Tag;
                 if (data != null)
                 {
                     // The source name is always taken, so the first copy of "Script 2" is named
