@@ -300,7 +300,7 @@ namespace Database_Generator
             SendFormUI.Add("comboBox25", new SetFormProperty(new Size(70, 20), new Point(101, 236), 9, false));
             SendFormUI.Add("comboBox26", new SetFormProperty(new Size(70, 20), new Point(175, 236), 9, false));
             SendFormUI.Add("comboBox27", new SetFormProperty(new Size(70, 20), new Point(249, 236), 9, false));
-            SendFormUI.Add("comboBox28", new SetFormProperty(new Size(70, 20), new Point(316, 166), 9, false));
+            SendFormUI.Add("comboBox28", new SetFormProperty(new Size(70, 20), new Point(323, 236), 9, false));
             SendFormUI.Add("comboBox29", new SetFormProperty(new Size(70, 20), new Point(101, 261), 9, false));
             SendFormUI.Add("comboBox30", new SetFormProperty(new Size(70, 20), new Point(175, 261), 9, false));
             SendFormUI.Add("comboBox31", new SetFormProperty(new Size(70, 20), new Point(249, 261), 9, false));
