@@ -193,8 +193,11 @@ namespace Database_Generator.Helper
 
         public static void AdjustMenuDpi(MenuStrip menuStrip)
         {
-            foreach (ToolStripMenuItem parentItem in menuStrip.Items)
+            foreach (ToolStripItem topItem in menuStrip.Items)
             {
+                ToolStripMenuItem parentItem = topItem as ToolStripMenuItem;
+                if (parentItem == null)
+                    continue;
                 AdjustMenuItemsDpi(parentItem);
                 float fontSize = DpiScaleUtils.GetFontSize(parentItem.Font.Size);
                 parentItem.Font = new Font("Microsoft Sans Serif", fontSize, parentItem.Font.Style);
