@@ -38,6 +38,11 @@ namespace Database_Generator.Helper
 					return 1;
 				}
 			}
+			if (num == -1)
+			{
+				error = this.lang.GetString(English_Mapping_Table.INVALID_ASCII_RANGE);
+				return 3;
+			}
 			string s = text.Substring(0, num);
 			string text2 = text.Substring(num + 1, text.Length - num - 1);
 			bool flag3 = s.Length == 0 || text2.Length == 0;
@@ -190,6 +195,11 @@ namespace Database_Generator.Helper
 		public int TypeHexLim(string text, ref string error)
 		{
 			int num = text.IndexOf('-');
+			if (num == -1)
+			{
+				error = this.lang.GetString(English_Mapping_Table.INVALID_STRING_8);
+				return 1;
+			}
 			string input = text.Substring(0, num);
 			string input2 = text.Substring(num + 1, text.Length - num - 1);
 			string text2 = Regex.Replace(input, "\\s+", "");
