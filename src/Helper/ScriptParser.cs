@@ -388,14 +388,14 @@ namespace Database_Generator.Helper
 					}
 				}
 			}
-			// Across functions, a repeated id segment returns -9 and a repeated index returns -10.
+			// Across functions, a repeated id segment returns -11 and a repeated index returns -12.
 			// Indexes compare as integers, so "01" and "1" clash even though the first pass kept
 			// both strings. This check assumes doActionList arrived empty.
 			bool flag10 = doActionList.Count != hashSet.Count;
 			if (flag10)
 			{
 				doActionList.Clear();
-				result = -9;
+				result = -11;
 			}
 			else
 			{
@@ -403,7 +403,7 @@ namespace Database_Generator.Helper
 				if (flag11)
 				{
 					doActionList.Clear();
-					result = -10;
+					result = -12;
 				}
 				else
 				{
