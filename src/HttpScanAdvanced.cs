@@ -28,6 +28,9 @@ namespace Database_Generator
         [DllImport("Gdi32.dll")]
         private static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
 
+        [DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         /// <summary>
         /// Raised with true when an edit differs from the model and with false on Cancel or Close.
         /// The owner must subscribe before the form loads, because addParamControl and the combo
@@ -88,15 +91,14 @@ namespace Database_Generator
         }
 
         /// <summary>
-        /// Keeps the model and the action list for the life of the dialog. The region clips the
-        /// form to a rectangle with 10 px rounded corners matching the current size.
+        /// Keeps the model and the action list for the life of the dialog. Load clips the form to a
+        /// rectangle with 10 px rounded corners at its size after the DPI adjustment.
         /// </summary>
         public HttpScanAdvanced(ref EthernetCfgModel cfgModel, ref List<string> actionList)
         {
             InitializeComponent();
             //圓角
             FormBorderStyle = FormBorderStyle.None;
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Width, Height, 10, 10));
             m_cfgModel = cfgModel;
             m_actionList = actionList;
         }
@@ -151,6 +153,9 @@ namespace Database_Generator
         {
             DpiScaleUtils.AdjustDpi(this, true);
             DpiScaleUtils.AdjustChildCompDpi(this);
+            IntPtr ptr = CreateRoundRectRgn(0, 0, Width, Height, 10, 10);
+            this.Region = Region.FromHrgn(ptr);
+            DeleteObject(ptr);
             Location = new Point(Convert.ToInt32(Program.MainFormX + (Program.MainFormWidth - Size.Width) / 2), Convert.ToInt32(Program.MainFormY + (Program.MainFormHeight - Size.Height) / 2));
             FunctionControlInit();
             TranslateUIMultiLanguage();
@@ -386,7 +391,10 @@ namespace Database_Generator
             m_cfgModel.kaInterval = Convert.ToString(Convert.ToDouble(txtInterval.Text) * 1000);
 
             ComboboxItem authType = (ComboboxItem)comboBoxAuthType.SelectedItem;
-            m_cfgModel.httpProperties.authType = authType.Value.ToString();
+            if (authType != null)
+            {
+                m_cfgModel.httpProperties.authType = authType.Value.ToString();
+            }
             double timeout = Convert.ToDouble(comboTimeout.Text.Trim());
             m_cfgModel.httpProperties.timeout = Convert.ToString(timeout * 1000);
 
@@ -443,8 +451,8 @@ namespace Database_Generator
                 return false;
             }
             txtInterval.Text = interval;
-            float intVal = Convert.ToSingle(interval);
-            if (intVal < 1 || intVal > 60)
+            float intVal;
+            if (!float.TryParse(interval, out intVal) || intVal < 1 || intVal > 60)
             {
                 GlobalHelper.ShowWarning(lang.GetString(English_Mapping_Table.INTERVAL_1_60), FormStartPosition.CenterScreen);
                 return false;
@@ -595,7 +603,13 @@ namespace Database_Generator
         private void HttpScanAdvanced_Paint(object sender, PaintEventArgs e)
         {
             IntPtr ptr = CreateRoundRectRgn(0, 0, Width, Height, 15, 15);
+            Region oldRegion = this.Region;
             this.Region = Region.FromHrgn(ptr);
+            DeleteObject(ptr);
+            if (oldRegion != null)
+            {
+                oldRegion.Dispose();
+            }
         }
 
         #endregion

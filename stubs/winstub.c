@@ -6,7 +6,7 @@
  * - SHGetSpecialFolderPath: the common documents as $HOME/Documents and the program folders as
  *   $HOME/Program Files; it creates nothing.
  * - GetDC/GetDeviceCaps/ReleaseDC: a 96 dpi screen; CreateRoundRectRgn: a libgdiplus GpRegion*,
- *   which is what Mono's Region.FromHrgn takes as an HRGN.
+ *   which is what Mono's Region.FromHrgn takes as an HRGN (it keeps a copy); DeleteObject frees it.
  * - SendMessage: writes the WM_COPYDATA it is given to standard error; FindWindow finds nothing;
  *   GetAsyncKeyState reads the keys the program asks about (Ctrl, C, V) from the X display's key
  *   map through libX11, and reports no key down without a display.
@@ -31,6 +31,7 @@ int GdipClosePathFigure(void *path);
 int GdipCreateRegionPath(void *path, void **region);
 int GdipCreateRegionRectI(const GpRect *rect, void **region);
 int GdipDeletePath(void *path);
+int GdipDeleteRegion(void *region);
 
 void SetProcessDPIAware(void) {}
 
@@ -100,6 +101,8 @@ void *CreateRoundRectRgn(int left, int top, int right, int bottom, int ellipseWi
     GdipDeletePath(path);
     return region;
 }
+
+int DeleteObject(void *region) { return region != NULL && GdipDeleteRegion(region) == 0; }
 
 typedef struct { intptr_t dwData; int cbData; const char *lpData; } CopyDataStruct;
 
