@@ -1184,8 +1184,9 @@ namespace Database_Generator
                                 myActionId = AddToMyDataDao.LanActionIdMap[actionId];
                                 int posStart = def.IndexOf("Keepalive=");
                                 int posEnd = def.IndexOf(",", posStart);
+                                if (posEnd < 0) posEnd = def.Length;
                                 // 10 is the length of Keepalive=: the old value between it and the
-                                // next comma is removed and the new id inserted in its place. For
+                                // next comma or the end is removed and the new id inserted in its place. For
                                 // Keepalive=12,... posStart is 0 and posEnd 12, so two characters
                                 // at position 10 are replaced by 301.
                                 def = def.Remove(posStart + 10, posEnd - (posStart + 10));
@@ -1202,8 +1203,9 @@ namespace Database_Generator
                                 myActionId = AddToMyDataDao.LanActionIdMap[actionId];
                                 int posStart = def.IndexOf("Login=");
                                 int posEnd = def.IndexOf(",", posStart + 6);
+                                if (posEnd < 0) posEnd = def.Length;
                                 // 6 is the length of Login=; the same remove-and-insert replaces
-                                // the value after it, searching for the comma only after the key.
+                                // the value after it, searching for the comma or the end only after the key.
                                 def = def.Remove(posStart + 6, posEnd - (posStart + 6));
                                 def = def.Insert(posStart + 6, myActionId.ToString());
                                 dt.Rows[i]["devCfg"] = def;
@@ -1310,8 +1312,8 @@ namespace Database_Generator
             InsertDevCdg(my_index, index, AccessHelper.connMy);
 
             //添加一条DataSheet数据
-            index = RowInMy["mfr_id"].ToString() + "_" + RowInMy["dev_type_id"].ToString() + "_" + model_id.ToString();
-            my_index = dr[0]["mfr_id"].ToString() + "_" + category_id.ToString() + "_" + dr[0]["model_id"].ToString();
+            index = RowInMy["mfr_id"].ToString() + "_" + category_id.ToString() + "_" + model_id.ToString();
+            my_index = dr[0]["mfr_id"].ToString() + "_" + dr[0]["dev_type_id"].ToString() + "_" + dr[0]["model_id"].ToString();
             InsertDataSheet(my_index, index, dr[0]["source"].ToString(), AccessHelper.connMy);
         }
 
@@ -1759,6 +1761,7 @@ namespace Database_Generator
             {
                 CloseImportStatusBox();
                 ClearTable();
+                isFristAdd = true;
             }
         }
 
@@ -1823,8 +1826,8 @@ namespace Database_Generator
             AddToMyDataDao.DeleteDataSheetTable(mfr_id.ToString() + "_" + dev_type_id.ToString() + "_" + model_id.ToString(), rows["source"].ToString());
 
             //添加同型号有的设备
-            string sql = string.Format("(mfr_id={0} and dev_type_id={1} and model_name='{5}' and version={2} ) or (mfr_name='{3}' and dev_type_name='{4}' and model_name='{5}' and version={2})", rows["mfr_id"].ToString(), rows["dev_type_id"].ToString(), rows["version"], EscapeQuote(rows["mfr_name"].ToString()), EscapeQuote(rows["dev_type_name"].ToString()), EscapeQuote(rows["model_name"].ToString()));
-            // The match is by ids or by names, with model_name required in both halves; dtCopy
+            string sql = GetSql(rows, true, false);
+            // The match is the one FindCopy made; dtCopy
             // rows come from such a match, so dr[0] is expected to exist.
             DataRow[] dr = dtAdd.Select(sql); //同型号的记录         
             //根据mfr_id，dev_type_id，model_id去更换型号
@@ -2075,6 +2078,7 @@ namespace Database_Generator
                 {
                     CloseImportStatusBox();
                     ClearTable();
+                    isFristAdd = true;
                 }
                 else
                 {
@@ -2115,6 +2119,7 @@ namespace Database_Generator
                 {
                     CloseImportStatusBox();
                     ClearTable();
+                    isFristAdd = true;
                 }
                 else
                 {

@@ -465,6 +465,27 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
+        public void ADeviceRenamedInMyLibraryIsReplacedAndLanSettingsEndingInACommandAreImported()
+        {
+            Show(4, "myLibraryControl");
+            Query(fx.My, "INSERT INTO T_Model_Info VALUES('Bose',55,'Speaker',16,'Mine',70,'IR',1,0,0,0,0,0,0,'V1.0','20240101-000000','ASCII;ASCII;','')");
+            Open(fx.Library("Lan.vkd", Own + 8, new Dev[] { ("Bose", 55, "Speaker", 16, "Theirs", 70, "UART", ""),
+                ("Bose", 55, "Speaker", 16, "Lan-1", 71, "LAN", ""), ("Bose", 55, "Speaker", 16, "Lan-2", 72, "LAN", "") },
+                "UPDATE T_DevCfg SET devCfg = 'cfg=16,Port=80,Keepalive=12' WHERE cfgIndex = '55_16_71_1_16'",
+                "UPDATE T_DevCfg SET devCfg = 'cfg=16,Port=80,Login=12' WHERE cfgIndex = '55_16_72_1_16'"));
+            var other = Page("otherLibraryControl");
+            Tick(other, "Theirs", "Lan-1", "Lan-2");
+            Tap(other, "btnImport");
+            var question = other.cmd.m_OpaqueLayer.replaceCtrl;
+            fx.Until(() => Find<Label>(question, "labelReplace").Visible);
+            Tap(question, "labelReplace");
+            fx.Until(() => fx.Form.PageID == "MyData Page" && ImportDeviceControl.isFristAdd);
+            Assert.Equal(new[] { "Mine:UART" }, Query(fx.My, "select model_name, ctrlTyp from T_Model_Info where model_id = 70"));
+            Assert.Equal(new[] { "cfg=16,Port=80,Keepalive=", "cfg=16,Port=80,Login=" },
+                Query(fx.My, "select devCfg from T_DevCfg where cfgIndex like '55_16_7%_16' order by cfgIndex").Select(cfg => cfg.TrimEnd("0123456789".ToCharArray())));
+        }
+
+        [Fact]
         public void DuplicateDeleteAndDeleteTickedWorkOnMyLibrary()
         {
             var my = Show(4, "myLibraryControl");
