@@ -56,8 +56,8 @@ namespace Database_Generator
         private Language lang = new Language();
         /// <summary>
         /// Short names, without the localized library word, of the libraries that first filled the
-        /// three recent slots. TranslateUIMultiLanguage rebuilds the slot captions from these
-        /// fields.
+        /// three recent slots. TranslateUIMultiLanguage rebuilds the slot captions from the slot
+        /// paths.
         /// </summary>
         public string Library1 = String.Empty;
         public string Library2 = String.Empty;
@@ -200,12 +200,23 @@ namespace Database_Generator
                 // Only one decrypted working copy exists at a time, so the previous copy is
                 // removed before the new file is decrypted onto the same path.
                 if (System.IO.File.Exists(Program.library)) { System.IO.File.Delete(Program.library); }
-                EncryDecryFile.decryFile(fileName, Program.library);
+                int dbOther;
+                try
+                {
+                    EncryDecryFile.decryFile(fileName, Program.library);
 
-                // Opens the decrypted copy on the "other" connection. If opening fails, the method
-                // returns without changing the page or the recent list.
-                if (!AccessHelper.OpenOther(Program.library)) { return; }
-                int dbOther = AddToMyDataDao.GetDBVersion(AccessHelper.connOther);
+                    // Opens the decrypted copy on the "other" connection. If opening fails, the method
+                    // returns without changing the page or the recent list.
+                    if (!AccessHelper.OpenOther(Program.library)) { return; }
+                    dbOther = AddToMyDataDao.GetDBVersion(AccessHelper.connOther);
+                }
+                catch (Exception exc)
+                {
+                    Console.WriteLine(exc.ToString());
+                    AccessHelper.CloseOther();
+                    GlobalHelper.ShowWarning(lang.GetString(English_Mapping_Table.INVALID_VKD), "Attention");
+                    return;
+                }
                 // Compares the file's schema with Program.DB_Version. A newer schema is refused,
                 // and the copy is closed and deleted. An older one may be converted, and an equal
                 // one goes straight on to loading.
@@ -229,7 +240,8 @@ namespace Database_Generator
                         // converts from the file's version up to Program.DB_Version, using the
                         // original encrypted path.
                         Program.isConvertOK = false;
-                        System.Threading.Thread vendorLibraryThread = new System.Threading.Thread(() => DatabaseConvert.ConvertDB(dbOther, Program.DB_Version, "Other Database", sfd.FileName));//need database conversion in here
+                        bool converted = false;
+                        System.Threading.Thread vendorLibraryThread = new System.Threading.Thread(() => converted = DatabaseConvert.ConvertDB(dbOther, Program.DB_Version, "Other Database", sfd.FileName));//need database conversion in here
                         vendorLibraryThread.IsBackground = true;
                         vendorLibraryThread.Start();
                         // ShowDialog blocks this method until the waiting dialog closes, so the
@@ -238,6 +250,13 @@ namespace Database_Generator
                         m.MessageInfo = lang.GetString(English_Mapping_Table.LIBRARY_UPDATED);
                         m.TitleInfo = lang.GetString(English_Mapping_Table.ATTENTION);
                         m.ShowDialog();
+                        vendorLibraryThread.Join();
+                        if (!converted)
+                        {
+                            System.IO.File.Delete(Program.library);
+                            GlobalHelper.ShowWarning(lang.GetString(English_Mapping_Table.CONVERT_DB_FAILED), "Attention");
+                            return;
+                        }
                     }
                     else
                     {
@@ -716,6 +735,8 @@ namespace Database_Generator
         public void TurnToStartPage()
         {
             System.Threading.Thread.Sleep(2000);
+            try
+            {
             this.Invoke(new MethodInvoker(() =>
             {
                 pictureBox.Visible = false;
@@ -736,6 +757,12 @@ namespace Database_Generator
                     cmd.m_OpaqueLayer.welcomeform.showevent += new WelcomeForm.ShowControl(this.ShowControl);
                 }
             }));
+            }
+            catch (InvalidOperationException)
+            {
+                // The form was closed during the pause.
+                if (!this.IsDisposed && this.IsHandleCreated) throw;
+            }
         }
         public void IntoEditPage(bool isCreateNew, string brand, string category, string model, string version, string fwVersion,
                                     string type, string mode, int mfr_id, int dev_type_id, int model_id, string protocol)
@@ -954,9 +981,11 @@ namespace Database_Generator
             }
             else if (this.pageID.Equals("QuickMode Page"))
             {
-                ScanController sc = new ScanController();
-                sc.ShowMode = ScanController.ScanControllerMode.OnlyShowIP;
-                sc.ShowDialog();
+                using (ScanController sc = new ScanController())
+                {
+                    sc.ShowMode = ScanController.ScanControllerMode.OnlyShowIP;
+                    sc.ShowDialog();
+                }
             }
         }
 
@@ -1235,7 +1264,7 @@ namespace Database_Generator
         /// Removes a slot whose file is missing by closing the gap from the top. Entries above the
         /// removed slot move down one place, and the topmost visible item is hidden and its path
         /// cleared. With libCount 3 and slot 3 removed, slot 2 moves to 3, slot 1 moves to 2 and
-        /// item 1 is hidden. libCount falls from 3 to 2 and count falls by one, so the next new
+        /// item 1 is hidden. libCount falls from 3 to 2 and count is set to one above libCount, so the next new
         /// file, with count back at 3, refills slot 1 directly.
         /// </summary>
         public void SwitchLibrary(int libIndex)
@@ -1284,8 +1313,8 @@ namespace Database_Generator
                 other1ToolStripMenuItem.Visible = false;
                 Program.Library_1 = string.Empty;
             }
-            count--;
             libCount--;
+            count = libCount + 1;
         }
 
         private void MenuOther2_Click(object sender, EventArgs e)
@@ -1427,7 +1456,7 @@ namespace Database_Generator
                             System.IO.File.Delete(Program._library + "Quatato1.vkd");
 
                             // If the new vendor file cannot be opened, the whole form closes.
-                            if (!AccessHelper.OpenQuatato(Program.quatatoLibrary)) { this.Close(); }
+                            if (!AccessHelper.OpenQuatato(Program.quatatoLibrary)) { this.Close(); return; }
                             quatatoLibraryControl.LoadLibraryData(Program.quatatoLibrary);
                             quatatoLibraryControl.ChangeToCommonColor(quatatoLibraryControl.Index);
                             // Tab selection resets to index 0: the old index loses its highlight
@@ -1467,6 +1496,17 @@ namespace Database_Generator
                     Console.WriteLine(exc.ToString());
                     GlobalHelper.ShowWarning(lang.GetString(English_Mapping_Table.UNABLE_UPDATE_QUATATO_LIBRARY), "Attention");
                 }
+                finally
+                {
+                    try
+                    {
+                        if (System.IO.File.Exists(Program._library + "Quatato1.vkd")) { System.IO.File.Delete(Program._library + "Quatato1.vkd"); }
+                    }
+                    catch (Exception exc)
+                    {
+                        Console.WriteLine(exc.ToString());
+                    }
+                }
             }
         }
 
@@ -1492,13 +1532,24 @@ namespace Database_Generator
             updateQuatatoLibraryToolStripMenuItem.Text = lang.GetString(English_Mapping_Table.UPDATE_QUATATO_LIBRARY);
             aboutToolStripMenuItem.Text = lang.GetString(English_Mapping_Table.ABOUT);
             userManualMenuItem.Text = lang.GetString(English_Mapping_Table.USER_MANUAL);
-            // The recent items are rebuilt from Library1..3 with the localized library word
-            // appended directly after the name.
-            other3ToolStripMenuItem.Text = Library3 + lang.GetString(English_Mapping_Table.LIBRARY);
-            other2ToolStripMenuItem.Text = Library2 + lang.GetString(English_Mapping_Table.LIBRARY);
-            other1ToolStripMenuItem.Text = Library1 + lang.GetString(English_Mapping_Table.LIBRARY);
+            // The recent items are rebuilt from the slot paths, with a space and the localized
+            // library word after the name.
+            other3ToolStripMenuItem.Text = GetSlotCaption(Program.Library_3);
+            other2ToolStripMenuItem.Text = GetSlotCaption(Program.Library_2);
+            other1ToolStripMenuItem.Text = GetSlotCaption(Program.Library_1);
             copyToolStripMenuItem.Text = lang.GetString(English_Mapping_Table.COPY);
             pasteToolStripMenuItem.Text = lang.GetString(English_Mapping_Table.PASTE);
+        }
+
+        private string GetSlotCaption(string path)
+        {
+            if (string.IsNullOrEmpty(path)) return string.Empty;
+            string name = System.IO.Path.GetFileName(path).Replace(".vkd", "");
+            if (name.Length >= 35)
+            {
+                name = name.Substring(0, 35) + "...";
+            }
+            return name + " " + lang.GetString(English_Mapping_Table.LIBRARY);
         }
 
         public void TranslateUI()

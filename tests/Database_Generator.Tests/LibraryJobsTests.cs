@@ -415,6 +415,11 @@ namespace Database_Generator.Tests
             Assert.Equal(new[] { "8" }, Models(old, "dev_type_id = 99999999", "version"));
             Assert.Equal(new[] { "VPL-1" }, Column(Page("otherLibraryControl")));
 
+            // a library whose conversion fails is neither shown nor listed
+            Assert.Contains("Failed to convert", Open(fx.Library("Bad3.vkd", Own + 3, VendorDevices.Skip(2).Take(1), "ALTER TABLE T_IOAction RENAME COLUMN return_message TO RETURN_MESSAGE")));
+            Assert.Null(Slot("Bad3 Library"));
+            Assert.Equal(new[] { "VPL-1" }, Column(Page("otherLibraryControl")));
+
             // a recent library whose file is gone is dropped from the list
             string gone = fx.Library("Gone.vkd", Own + 8);
             Open(gone);
