@@ -142,6 +142,8 @@ namespace Database_Generator
             float height = Size.Height;
             e.Graphics.DrawRectangle(pen, 0.0F, 0.0F, width, height);
             e.Graphics.FillRectangle(solidBrush, 0.0F, 0.0F, width, height);
+            pen.Dispose();
+            solidBrush.Dispose();
         }
         protected override CreateParams CreateParams
         {
