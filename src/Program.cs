@@ -109,7 +109,10 @@ namespace Database_Generator
 				{
 					if (args.Length != 0)
 					{
-						handle = args[1];
+						if (args.Length > 1)
+						{
+							handle = args[1];
+						}
 						argStr = args[0].Replace(",", " ");
 						if (args.Length >= 3 && args[2].Equals("update"))
 						{
@@ -300,6 +303,7 @@ namespace Database_Generator
 						control.TitleInfo = language2.GetString(DataBase_Generator.English_Mapping_Table.ATTENTION);
 						control.ShowMode = WaitingControl.DialogButtons.Waiting;
 						control.ShowDialog();
+						t.Join();
 					}
 					if (isUpdate && (!isUserLib) && dbMy < DB_Version)
 					{
