@@ -91,11 +91,13 @@ namespace Database_Generator
         {
             if (string.IsNullOrEmpty(GlobalHelper.IRLEARN_VK2100IP))
             {
-                ScanController scanController = new ScanController();
-                scanController.ShowMode = ScanController.ScanControllerMode.OnlyShowIP;
-                scanController.ShowDialog();
+                using (ScanController scanController = new ScanController())
+                {
+                    scanController.ShowMode = ScanController.ScanControllerMode.OnlyShowIP;
+                    scanController.ShowDialog();
+                }
             }
-            else
+            else if (dataGridView.CurrentCell != null)
             {
                 cmd.ShowOpaqueLayer(this.dataGridView, 125, this.Width, this.Height, GlobalHelper.showControl.none);
 
@@ -696,7 +698,10 @@ namespace Database_Generator
                     }
                     byte[] data = requestEncoding.GetBytes(buffer.ToString());
                     request.ContentLength = data.Length;
-                    request.GetRequestStream().Write(data, 0, data.Length);
+                    using (Stream requestStream = request.GetRequestStream())
+                    {
+                        requestStream.Write(data, 0, data.Length);
+                    }
 
                     Invoke(new MethodInvoker(() =>
                     {
