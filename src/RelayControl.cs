@@ -305,7 +305,7 @@ namespace Database_Generator
         /// Places the drop-down over the command column of the current row. The grid's rows are 24
         /// px high (RowTemplate.Height). Example: with a 30 px header, row 5 and the grid scrolled
         /// by 48 px (offset 2), height is 30 + 24 × 3 = 102. When the row is off screen, or the
-        /// command cell in row 0 has no display rectangle, the overlay controls are hidden.
+        /// command column has no display rectangle, the overlay controls are hidden.
         /// </summary>
         public void AddComboxToDataGrid()
         {
@@ -315,7 +315,7 @@ namespace Database_Generator
                 int rowIndex = dataGridView.CurrentCell.RowIndex;
                 // Column 2 is action_cmd, the display command column, so the drop-down covers that
                 // cell.
-                int width = dataGridView.GetCellDisplayRectangle(2, 0, false).X;
+                int width = dataGridView.GetColumnDisplayRectangle(2, false).X;
                 if (this.CheckRowIsVisible(rowIndex) && width > 0)
                 {
                     int height = dataGridView.ColumnHeadersHeight + 24 * (rowIndex - offset);
@@ -510,8 +510,8 @@ namespace Database_Generator
         /// <summary>
         /// Counts how many 24 px rows fit below the header, rounding up. Example: a 200 px grid
         /// with a 24 px header gives 176 / 24 = 7 with 8 left over, so 8. The row counts as visible
-        /// when its distance from the first scrolled row is between 0 and that count, with both
-        /// ends included.
+        /// when its distance from the first scrolled row is at least 0 and less than that
+        /// count.
         /// </summary>
         public bool CheckRowIsVisible(int rowIndex)
         {
@@ -523,7 +523,7 @@ namespace Database_Generator
             }
 
             if (rowIndex - offset < 0 ||
-                rowIndex - offset > rowCount)
+                rowIndex - offset >= rowCount)
             {
                 return false;
             }
@@ -602,16 +602,17 @@ namespace Database_Generator
                     return;
                 }
 
-                // The new row goes right under its source and takes the source's commands and
-                // Modified state. temp is cleared, and the new name was checked for uniqueness
-                // above.
+                // The new row goes right under its source and takes the source's commands and a
+                // copy of its payload, and is marked NEW. temp is cleared, and the new name was
+                // checked for uniqueness above.
                 dataGridView.Rows.InsertCopy(rowIndex, rowIndex + 1);
 
                 dataGridView.Rows[rowIndex + 1].Cells["action_cmd"].Value = dataGridView.Rows[rowIndex].Cells["action_cmd"].Value.ToString();
                 dataGridView.Rows[rowIndex + 1].Cells["action_name"].Value = name;
                 dataGridView.Rows[rowIndex + 1].Cells["temp"].Value = "";
                 dataGridView.Rows[rowIndex + 1].Cells["cmd"].Value = dataGridView.Rows[rowIndex].Cells["cmd"].Value.ToString();
-                dataGridView.Rows[rowIndex + 1].Cells["Modified"].Value = (SerialControl.COLUMN_STATE)dataGridView.Rows[rowIndex].Cells["Modified"].Value;//Modified
+                dataGridView.Rows[rowIndex + 1].Cells["Modified"].Value = SerialControl.COLUMN_STATE.NEW;//Modified
+                dataGridView.Rows[rowIndex + 1].Cells["return_message"].Tag = MessageListObject.Create(((DataModel.MessageListObject)dataGridView.Rows[rowIndex].Cells["return_message"].Tag).toJsonString());
                 this.ChangeDataGridHighLightRow(rowIndex + 1);
             }
         }
@@ -762,12 +763,15 @@ namespace Database_Generator
             }
             else if (dataGridView.RowCount > 0 && !dataGridView.CurrentCell.IsInEditMode && !textBoxPulse.Focused)
             {
-                // The key code is cast to a char. Letter keys give uppercase letters, top-row
-                // digit keys give digits, and a single character is then checked against the
-                // pattern.
-                char input = (char)keyData;
+                // The key code without Shift is cast to a char. Letter keys give uppercase letters,
+                // top-row and keypad digit keys give digits, keys with Ctrl or Alt give none, and a
+                // single character is then checked against the pattern.
+                Keys code = keyData & Keys.KeyCode;
+                if (code >= Keys.NumPad0 && code <= Keys.NumPad9)
+                    code = Keys.D0 + (code - Keys.NumPad0);
+                char input = (keyData & (Keys.Control | Keys.Alt)) == Keys.None ? (char)code : '\0';
 
-                string regex = @"^[0-9A-Za-z]*$";
+                string regex = @"^[0-9A-Z]*$";
                 Match match = Regex.Match(input.ToString(), regex);
 
                 if (match.Success)
@@ -790,7 +794,7 @@ namespace Database_Generator
             }
 
             // This check comes after the chain above because none of its branches applies while
-            // the pulse box has focus. An empty box becomes 0, which fails the range check. A
+            // the pulse box has focus. An empty or unreadable box becomes 0, which fails the range check. A
             // valid value updates both command cells and hides the overlay controls, and the key
             // still goes on to the base handler.
             if (keyData == Keys.Enter && combox.SelectedIndex == 4 && textBoxPulse.Focused)
@@ -799,7 +803,7 @@ namespace Database_Generator
                 float value = 0;
                 if (!string.IsNullOrEmpty(textBoxPulse.Text))
                 {
-                    value = Convert.ToSingle(textBoxPulse.Text);
+                    float.TryParse(textBoxPulse.Text, out value);
                 }
                 if (value < 0.1 || value > 1800)
                 {
@@ -1382,11 +1386,13 @@ namespace Database_Generator
 
             if (e.RowIndex == -1)
             {
-                Pen p = new Pen(Color.FromArgb(255, 150, 150, 150), 1);
-                e.Graphics.DrawLine(p, new Point(e.CellBounds.Left, e.CellBounds.Bottom - 6), new Point(e.CellBounds.Right, e.CellBounds.Bottom - 6));
-                if (e.ColumnIndex == 2)
+                using (Pen p = new Pen(Color.FromArgb(255, 150, 150, 150), 1))
                 {
-                    e.Graphics.DrawLine(p, new Point(e.CellBounds.Left + 2, e.CellBounds.Top - 2), new Point(e.CellBounds.Left + 2, e.CellBounds.Bottom - 10));
+                    e.Graphics.DrawLine(p, new Point(e.CellBounds.Left, e.CellBounds.Bottom - 6), new Point(e.CellBounds.Right, e.CellBounds.Bottom - 6));
+                    if (e.ColumnIndex == 2)
+                    {
+                        e.Graphics.DrawLine(p, new Point(e.CellBounds.Left + 2, e.CellBounds.Top - 2), new Point(e.CellBounds.Left + 2, e.CellBounds.Bottom - 10));
+                    }
                 }
             }
             e.Handled = true;

@@ -389,6 +389,23 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
+        public void RelayRowsAreFoundByTypingAndADuplicateGetsItsOwnSerialNumber()
+        {
+            Query("update T_RelayAction set misc = '{\"actionInfo\":{\"serialNumber\":5}}'");
+            OpenAcme();
+            Click(Get<Label>("labelRelay"));
+            RelayControl relay = Get<RelayControl>("relayControl");
+            foreach (Keys key in new[] { Keys.Shift | Keys.L, Keys.F1, Keys.Control | Keys.C, Keys.NumPad2 })
+                relay.GetType().GetMethod("ProcessCmdKey", Any).Invoke(relay, new object[] { new Message(), key });
+            Assert.Equal("L2", Get<string>(relay, "filterPress"));
+
+            relay.Duplicate(0);
+            Get<Button>("btnSave").PerformClick();
+            Assert.Equal(new[] { 5, 6 }, Query("select misc from T_RelayAction where action_index = '" + AcmeKey + "_02' order by action_name")
+                .Select(row => (int)JObject.Parse((string)row[0])["actionInfo"]["serialNumber"]));
+        }
+
+        [Fact]
         public void J46_AboutShowsTheProgramsNameAndVersion()
         {
             using (var main = new MainForm())
