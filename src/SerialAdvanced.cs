@@ -52,6 +52,9 @@ namespace Database_Generator
             (int nLeftRect, int nTopRect, int nRightRect, int nBottomRect,
             int nWidthEllipse,  int nHeightEllipse);
 
+        [DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         protected override CreateParams CreateParams
         {
             get
@@ -72,9 +75,6 @@ namespace Database_Generator
             InitializeComponent();
 
             this.FormBorderStyle = FormBorderStyle.None;
-            // Clips the window to a rectangle with 10-pixel rounded corners, using the designer
-            // size before any DPI adjustment.
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, this.Width, this.Height, 10, 10));
 
             m_serialModel = cfgModel;
         }
@@ -131,6 +131,11 @@ namespace Database_Generator
             TranslateUIMultiLanguage();
             DpiScaleUtils.AdjustDpi(this, true);
             DpiScaleUtils.AdjustChildCompDpi(this);
+            // Clips the window to a rectangle with 10-pixel rounded corners, at the size after the
+            // DPI adjustment.
+            IntPtr hRgn = CreateRoundRectRgn(0, 0, this.Width, this.Height, 10, 10);
+            this.Region = Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
             // Centres the dialog over the main window, using the position and size stored in
             // Program.
             this.Location = new Point(Convert.ToInt32(Program.MainFormX + (Program.MainFormWidth - this.Size.Width) / 2), Convert.ToInt32(Program.MainFormY + (Program.MainFormHeight - this.Size.Height) / 2));
@@ -252,11 +257,15 @@ namespace Database_Generator
 
         private void txtKeepAliveCmd_TextChanged(object sender, EventArgs e)
         {
-            // Strips characters that FilterASCII rejects; any text, even an unchanged value,
-            // reports a change.
+            // Strips characters that FilterASCII rejects; a change is reported only when the
+            // command, in its stored form, differs from the model.
             txtKeepAliveCmd.Text = GlobalHelper.FilterASCII(txtKeepAliveCmd.Text);
 
-            notifyAdvancedChangeEvent(true);
+            string sCmd = EditControl.getHexAsciiModeSerial() == "ASCII" ? GlobalHelper.AsciiToHex(txtKeepAliveCmd.Text.Trim(), false) : txtKeepAliveCmd.Text.Trim();
+            if (!m_serialModel.kaCmd.Equals(sCmd))
+            {
+                notifyAdvancedChangeEvent(true);
+            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -331,10 +340,11 @@ namespace Database_Generator
 
         private void SerialAdvanced_Paint(object sender, PaintEventArgs e)
         {
-            // Rebuilds the clipping region on every paint with 15-pixel corners, replacing the
-            // 10-pixel region set in the constructor.
+            // Rebuilds the clipping region at the current size with 15-pixel corners, replacing the
+            // 10-pixel region set in Load.
             IntPtr ptr = CreateRoundRectRgn(0, 0, this.Width, this.Height, 15, 15);
             this.Region = Region.FromHrgn(ptr);
+            DeleteObject(ptr);
         }
 
         private void comboChecksumType_SelectedIndexChanged(object sender, EventArgs e)
