@@ -221,6 +221,10 @@ namespace Database_Generator
                 isJsonFormat = true;
             }
 
+            string origUri = httpData.action_cmd.command.uri;
+            string origParam = httpData.action_cmd.command.param;
+            string origHeader = httpData.action_cmd.command.header;
+            string origBody = httpData.action_cmd.command.body;
             if (httpData.action_cmd.command.uri.Length > 0)
             {
                 httpData.action_cmd.command.uri = ParseActionCmd(i, httpData.action_cmd.command.uri, ref actionCfg, ref actionPar, isJsonFormat);
@@ -238,6 +242,10 @@ namespace Database_Generator
                 httpData.action_cmd.command.body = ParseActionCmd(i, httpData.action_cmd.command.body, ref actionCfg, ref actionPar, isJsonFormat);
             }
             cmd = httpData.toJsonString("$http");
+            httpData.action_cmd.command.uri = origUri;
+            httpData.action_cmd.command.param = origParam;
+            httpData.action_cmd.command.header = origHeader;
+            httpData.action_cmd.command.body = origBody;
             return cmd;
         }
 
@@ -291,9 +299,9 @@ namespace Database_Generator
                         if (index == -1)
                         {
                             float result = 0;
-                            bool isFloat = float.TryParse(ss, out result);
-                            strMin = ss;
-                            strMax = ss;
+                            bool isFloat = float.TryParse(strs[0], out result);
+                            strMin = strs[0];
+                            strMax = strs[0];
                         }
                     }
                     if (index != -1)
@@ -518,15 +526,20 @@ namespace Database_Generator
 
             for (int a = 0; a < posStart.Count; a++)
             {
-                int index = posEnd[a];
+                int index = actionCmd.IndexOf(actionCmd[posStart[a]] == '(' ? ')' : ']', posStart[a]);
+                if (index == -1)
+                {
+                    continue;
+                }
                 posTemp1.Add(index);
                 posTemp.Add(posStart[a]);
 
             }
+            List<int> posOrder = new List<int>(posTemp);
             posTemp.Sort();
             foreach (int item in posTemp)
             {
-                int indexTemp2 = posStart.IndexOf(item);
+                int indexTemp2 = posOrder.IndexOf(item);
                 posTemp2.Add(posTemp1[indexTemp2]);
             }
 

@@ -352,6 +352,12 @@ namespace Database_Generator.Tests
             Assert.Equal("GET", (string)http["action_cmd"]["setting"]["method"]);
             Assert.Equal(Hex("/api/in?x=") + "@", (string)http["action_cmd"]["command"]["uri"]);
             Assert.Contains("[1,2]", (string)row[1]);
+
+            // the unsaved-changes check before a save leaves the row's command as it was
+            OpenAcme();
+            editor.IsEdit();
+            Get<Button>("btnSave").PerformClick();
+            Assert.Equal(row, Query("select action_cmd, action_param from T_LANAction where action_index = '" + AcmeKey + "_16'").Single());
         }
 
         [Fact]
