@@ -140,7 +140,7 @@ namespace Database_Generator
             {
                 displayCount++;
             }
-            if (rowIndex - firstRow < 0 || rowIndex - firstRow > displayCount)
+            if (rowIndex - firstRow < 0 || rowIndex - firstRow >= displayCount)
             {
                 return false;
             }
@@ -691,9 +691,11 @@ namespace Database_Generator
                 {
                     if (string.IsNullOrEmpty(GlobalHelper.IRLEARN_VK2100IP))
                     {
-                        ScanController scanController = new ScanController();
-                        scanController.ShowMode = ScanController.ScanControllerMode.OnlyShowIP;
-                        scanController.ShowDialog();
+                        using (ScanController scanController = new ScanController())
+                        {
+                            scanController.ShowMode = ScanController.ScanControllerMode.OnlyShowIP;
+                            scanController.ShowDialog();
+                        }
                     }
 
                     if (!string.IsNullOrEmpty(GlobalHelper.IRLEARN_VK2100IP))
@@ -718,10 +720,12 @@ namespace Database_Generator
                 {
                     if (string.IsNullOrEmpty(GlobalHelper.IRTEST_VK2100IP))
                     {
-                        ScanController scanController = new ScanController();
-                        scanController.ShowMode = ScanController.ScanControllerMode.ShowTestInfo;
-                        scanController.PortMode = ScanController.ShowPortMode.IR;
-                        scanController.ShowDialog();
+                        using (ScanController scanController = new ScanController())
+                        {
+                            scanController.ShowMode = ScanController.ScanControllerMode.ShowTestInfo;
+                            scanController.PortMode = ScanController.ShowPortMode.IR;
+                            scanController.ShowDialog();
+                        }
                     }
 
                     if (!string.IsNullOrEmpty(GlobalHelper.IRTEST_VK2100IP))
