@@ -174,8 +174,11 @@ namespace Database_Generator
             }
             else if (dataGridView.RowCount > 0 && !dataGridView.CurrentCell.IsInEditMode)
             {
-                char key = (char)keyData;
-                string pattern = @"^[0-9A-Za-z]*$";
+                Keys code = keyData & Keys.KeyCode;
+                if (code >= Keys.NumPad0 && code <= Keys.NumPad9)
+                    code = Keys.D0 + (code - Keys.NumPad0);
+                char key = (keyData & (Keys.Control | Keys.Alt)) == Keys.None ? (char)code : '\0';
+                string pattern = @"^[0-9A-Z]*$";
                 Match m = Regex.Match(key.ToString(), pattern);
                 if (m.Success)
                 {
@@ -436,6 +439,7 @@ namespace Database_Generator
                         e.ColumnIndex == dataGridView.Columns["action_type"].Index)
                     e.Graphics.DrawLine(pen, new Point(e.CellBounds.Left + 2, e.CellBounds.Top - 2), new Point(e.CellBounds.Left + 2, e.CellBounds.Bottom - 10));
                 }
+                pen.Dispose();
             }
             else
             {
@@ -455,6 +459,9 @@ namespace Database_Generator
 
             regions = graphics.MeasureCharacterRanges(text, font, rect, format);
             rect = regions[0].GetBounds(graphics);
+            foreach (Region region in regions)
+                region.Dispose();
+            format.Dispose();
 
             return (int)(rect.Right + 1.0f);
         }
@@ -667,7 +674,7 @@ namespace Database_Generator
                 int action_name_w = dataGridView.Columns["action_name"].Width;
                 int action_status_w = dataGridView.Columns["status"].Width;
                 int action_type_w = dataGridView.Columns["action_type"].Width;
-                int left = leftover % 2;
+                int left = leftover % 3;
 
                 dataGridView.Columns["action_name"].Width = action_name_w + leftover / 3;
                 dataGridView.Columns["action_type"].Width = action_type_w + leftover / 3;
