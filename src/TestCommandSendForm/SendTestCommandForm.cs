@@ -106,9 +106,6 @@ namespace Database_Generator.TestCommandSendForm
         {
             InitializeComponent();
             this.FormBorderStyle = FormBorderStyle.None;
-            // Clips the window to a rectangle with 10 by 10 rounded corners using the size set by
-            // InitializeComponent, so it must follow that call.
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, this.Width, this.Height, 10, 10));
             this.m_functionList = functionList;
             this.m_commandList = commandList;
             this.m_encoding = mode;
@@ -120,6 +117,11 @@ namespace Database_Generator.TestCommandSendForm
             //Adjust global DPI
             DpiScaleUtils.AdjustDpi(this, true);
             DpiScaleUtils.AdjustChildCompDpi(this);
+            // Clips the window to a rectangle with 10 by 10 rounded corners, at the size after the
+            // DPI adjustment.
+            IntPtr hRgn = CreateRoundRectRgn(0, 0, this.Width, this.Height, 10, 10);
+            this.Region = Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
             // The feedback tab must exist before LoadFeedbackGrid adds rows to it and before the
             // edit area is filled from its current item.
             feedbackTpc = new TabPanelControl(CommandType.Feedback);
@@ -1306,6 +1308,8 @@ namespace Database_Generator.TestCommandSendForm
         [DllImport("Gdi32.dll")]
         private static extern IntPtr CreateRoundRectRgn(
         int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
+        [DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         //最终保存结果 可用于返回数据前
         public bool isSave { get; set; }
         /// <summary>
