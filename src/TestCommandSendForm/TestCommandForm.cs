@@ -97,8 +97,8 @@ namespace Database_Generator.TestCommandSendForm
         /// </summary>
         private List<List<string>> paramList = new List<List<string>>();
         /// <summary>
-        /// Static, so all instances of the form share one list. Only the plain-template path clears
-        /// it, and EnableAllComboBox toggles every drop-down held here.
+        /// Static, so all instances of the form share one list. The plain-template path and the
+        /// HTTP constructor clear it, and EnableAllComboBox toggles every drop-down held here.
         /// </summary>
         private static List<ComboBox> m_comboBoxList = new List<ComboBox>();
         private string m_savedFeedbackNameList = string.Empty;
@@ -150,6 +150,8 @@ namespace Database_Generator.TestCommandSendForm
             int nWidthEllipse, // height of ellipse
             int nHeightEllipse // width of ellipse
         );
+        [System.Runtime.InteropServices.DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         #endregion
 
         /// <summary>
@@ -173,9 +175,6 @@ namespace Database_Generator.TestCommandSendForm
         {
             InitializeComponent();
             FormBorderStyle = FormBorderStyle.None;
-            // The region is built from the size at this point, before the DPI adjustment below
-            // changes the layout.
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Width, Height, 10, 10));
 
             // Step 1 Label
             commandContent.Text = functionName;
@@ -194,13 +193,15 @@ namespace Database_Generator.TestCommandSendForm
             if (bIsHTTP)
             {
 
+                m_comboBoxList.Clear();
                 HTTPConfigData httpConfig = HTTPConfigData.create(testCmd);
                 GenerateHttpCmdPanel("URI:" + httpConfig.action_name.uri, httpConfig.action_name.uri, httpConfig.action_cmd.command.uri, false); 
                 GenerateHttpCmdPanel("Parameter:" + httpConfig.action_name.param, httpConfig.action_name.param, httpConfig.action_cmd.command.param, false);
                 GenerateHttpCmdPanel("Header:" + httpConfig.action_name.header, httpConfig.action_name.header, httpConfig.action_cmd.command.header, false);
                 // Stored in the field before the body is drawn. CalculateSendCommand,
-                // CreateValueList and the section token counts also read it, and while it is true
-                // "[" characters are neither counted nor replaced in any section.
+                // CreateValueList and the section token counts also read it. GenerateTestCommand
+                // clears it for the URI, parameter and header sections, so only in the body are
+                // "[" characters neither counted nor replaced while it is true.
                 bJsonFormat = httpConfig.action_cmd.setting.applyJsonFormat;
                 GenerateHttpCmdPanel("Body:" + httpConfig.action_name.body, httpConfig.action_name.body, httpConfig.action_cmd.command.body, bJsonFormat);
             }
@@ -215,6 +216,10 @@ namespace Database_Generator.TestCommandSendForm
             // Widens the function-name badge to its measured text plus 20 pixels of padding.
             int tempWidth = GetTextWidth(commandContent.Text, commandContent.Font)+20;
             commandContent.Width = tempWidth;
+            // The region is built from the size after the DPI adjustment and layout above.
+            IntPtr hRgn = CreateRoundRectRgn(0, 0, Width, Height, 10, 10);
+            this.Region = Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
         }
 
         /// <summary>
@@ -418,7 +423,7 @@ namespace Database_Generator.TestCommandSendForm
             // the k-th opener goes with the k-th closer.
             int commandIndex = 0, leftIndex = 0, rightIndex = 0;
             string labelString = string.Empty;
-            int commandCnt = 1;
+            long commandCnt = 1;
             SendFormParsingUtils sendFormUtil = new SendFormParsingUtils();
             List<int> leftIndexes = GlobalHelper.FindPos(testCmd, '[');
             int leftIndexCount = 0;
@@ -489,6 +494,10 @@ namespace Database_Generator.TestCommandSendForm
             foreach (var currentParamList in paramList)
             {
                 commandCnt *= currentParamList.Count;
+                if (commandCnt > COMMAND_CNT_LIMIT)
+                {
+                    break;
+                }
                 if (commandCnt < 0)
                 {
                     bShowDropDown = false;
@@ -549,8 +558,11 @@ namespace Database_Generator.TestCommandSendForm
             {
                 currentLoc.Offset(0, newLabel.Height + COMP_Y_OFFSET);
                 currentLoc.X = FIRST_COMP_LOC.X;
-                Point loc = new Point(httpNameLabel.Location.X + httpNameLabel.Width, newLabel.Location.Y);
-                newLabel.Location = loc;
+                if (httpNameLabel != null)
+                {
+                    Point loc = new Point(httpNameLabel.Location.X + httpNameLabel.Width, newLabel.Location.Y);
+                    newLabel.Location = loc;
+                }
             }
             else
             {
@@ -831,8 +843,10 @@ namespace Database_Generator.TestCommandSendForm
                 if (!sendAllRadioBtn.Checked)
                 {
                     int skipCount = 0;
+                    // The JSON setting applies to the body only, so it is off for the other sections.
+                    bJsonFormat = false;
                     // Reads the URI's values from the panel controls. skipCount then grows by the
-                    // URI's token count, "(" plus "[" unless JSON is on, so the next section reads
+                    // URI's token count, "(" plus "[", so the next section reads
                     // from further on. For example, "/a/(id)/[x]" adds 2.
                     string strCmd = GetSendCommand(httpConfig.action_cmd.command.uri, ref skipCount, false);
                     // skip count not count in tabRefText
@@ -857,6 +871,7 @@ namespace Database_Generator.TestCommandSendForm
                         count += GlobalHelper.FindPos(httpConfig.action_cmd.command.header, '[').Count;
                     }
                     skipCount += count;
+                    bJsonFormat = httpConfig.action_cmd.setting.applyJsonFormat;
                     string bodyCmd = GetSendCommand(httpConfig.action_cmd.command.body, ref skipCount, httpConfig.action_cmd.setting.applyJsonFormat);
 
                     httpConfig.action_cmd.command.uri = strCmd;
@@ -903,6 +918,8 @@ namespace Database_Generator.TestCommandSendForm
                     // Typed text must be copied into the lists before the combinations are built.
                     FillTextbox(httpFunctionName);
                     int comboFilledIndex = 0;
+                    // The JSON setting applies to the body only, so it is off for the other sections.
+                    bJsonFormat = false;
                     // normal
                     List<string> tempUriList = CalculateCommandList(httpConfig.action_cmd.command.uri, ref comboFilledIndex);
 
@@ -930,6 +947,7 @@ namespace Database_Generator.TestCommandSendForm
                         count += GlobalHelper.FindPos(httpConfig.action_cmd.command.header, '[').Count;
                     }
                     comboFilledIndex += count;
+                    bJsonFormat = httpConfig.action_cmd.setting.applyJsonFormat;
                     List<string> tempBodyList = CalculateCommandList(httpConfig.action_cmd.command.body, ref comboFilledIndex);
                     
 
@@ -1075,13 +1093,13 @@ namespace Database_Generator.TestCommandSendForm
         /// <returns></returns>
         public string GetSendCommand(string input, ref int skipCount, bool bJsonformat)
         {
-            // Collects the texts of the visible drop-downs and text boxes, starting at panel
-            // control index skipCount. A drop-down is taken only once combineFilledCount has
-            // reached skipCount. The caller's skipCount is not changed here, and
+            // Collects the texts of the visible drop-downs and text boxes, starting at the
+            // skipCount-th of them in panel order. A control is taken only once combineFilledCount
+            // has reached skipCount. The caller's skipCount is not changed here, and
             // GlobalHelper.CalculateSendCommand puts the collected values into the template.
             List<string> parameter = new List<string>();
             int combineFilledCount = 0;
-            for (int i = skipCount; i < paramPanel.Controls.Count; i++)
+            for (int i = 0; i < paramPanel.Controls.Count; i++)
             {
                 Control control = paramPanel.Controls[i];
                 if (control.GetType() == typeof(ComboBox))
@@ -1094,10 +1112,11 @@ namespace Database_Generator.TestCommandSendForm
                 }
                 if (control.GetType() == typeof(TextBox))
                 {
-                    if (control.Visible)
+                    if (control.Visible && combineFilledCount >= skipCount)
                     {
                         parameter.Add(control.Text);
                     }
+                    combineFilledCount++;
                 }
             }
             return GlobalHelper.CalculateSendCommand(input, parameter,bJsonformat);

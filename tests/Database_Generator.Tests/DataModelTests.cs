@@ -163,6 +163,29 @@ namespace Database_Generator.Tests
                 Assert.Equal(new[] { "IN 1\r", "IN 2\r" }, form.CalculateCommandList("IN [\"HDMI\"=1,\"VGA\"=2]\\r", ref idx));
                 Assert.Equal(new[] { "Input HDMI", "Input VGA" }, form.CalculateFunctionList("Input *"));
             }
+            // a text part that starts on a new line, and four drop-downs of 256 options, which are
+            // too many to send all
+            using (var form = new TestCommandForm("Level", "L[000-255][000-255][000-255][000-255]\r\nB", "ASCII", false, null, "Serial", "", "", null))
+            {
+                Assert.False(((RadioButton)typeof(TestCommandForm).GetField("sendAllRadioBtn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Enabled);
+            }
+        }
+
+        [Fact]
+        public void TestDialogFillsEachHttpSectionFromItsOwnControls()
+        {
+            var http = new HTTPConfigData();
+            http.action_cmd.command.uri = "/a/(id)/[\"x\"=1,\"y\"=2]";
+            http.action_cmd.command.param = "k=[\"x\"=3,\"y\"=4]";
+            http.action_cmd.command.body = "{\"v\":(b)}";
+            http.action_cmd.setting.applyJsonFormat = true;
+            using (var form = new TestCommandForm("Go", http.toJsonString("$http"), "ASCII", true, null, "Ethernet", "", "", null))
+            {
+                form.Show();
+                var sent = (List<string>)typeof(TestCommandForm).GetMethod("GenerateTestCommand", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                var command = HTTPConfigData.create(sent[0]).action_cmd.command;
+                Assert.Equal(new[] { "/a/id/1", "k=3", "{\"v\":b}" }, new[] { command.uri, command.param, command.body });
+            }
         }
 
         [Theory]
