@@ -54,14 +54,12 @@ namespace Database_Generator.AdvancedSettings
         }
 
         /// <summary>
-        /// Removes the border and clips the form to a rectangle with 10-pixel rounded corners; the
-        /// Paint handler later re-clips with 15-pixel corners.
+        /// Removes the border; Load clips the form to a rectangle with 10-pixel rounded corners.
         /// </summary>
         public WebSocketAdvanced(ref EthernetCfgModel cfgModel)
         {
             InitializeComponent();
             FormBorderStyle = FormBorderStyle.None;
-            Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Width, Height, 10, 10));
             m_cfgModel = cfgModel;
         }
 
@@ -122,6 +120,9 @@ namespace Database_Generator.AdvancedSettings
         {
             DpiScaleUtils.AdjustDpi(this, true);
             DpiScaleUtils.AdjustChildCompDpi(this);
+            IntPtr ptr = CreateRoundRectRgn(0, 0, Width, Height, 10, 10);
+            Region = Region.FromHrgn(ptr);
+            DeleteObject(ptr);
             TranslateUIMultiLanguage();
             FunctionControlInit();
         }
@@ -221,6 +222,9 @@ namespace Database_Generator.AdvancedSettings
             int nWidthEllipse, // width of ellipse
             int nHeightEllipse // height of ellipse
             );
+
+        [DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// Closes without writing to the model and reports that there are no changes.
