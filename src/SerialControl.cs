@@ -519,7 +519,7 @@ namespace Database_Generator
                     new MessageListObject((MessageListObject)dataGridView.Rows[rowIndex].Cells["return_message"].Tag);
                 dataGridView.Rows[rowIndex + 1].Cells["status"].Value = "";
                 dataGridView.Rows[rowIndex + 1].Cells["action_name"].Value = duplicateName;
-                dataGridView.Rows[rowIndex + 1].Cells["Modified"].Value = (COLUMN_STATE)dataGridView.Rows[rowIndex].Cells["Modified"].Value;
+                dataGridView.Rows[rowIndex + 1].Cells["Modified"].Value = COLUMN_STATE.NEW;
                 ChangeDataGridHighLightRow(rowIndex + 1);
 
                 if (controlID == "IR")
