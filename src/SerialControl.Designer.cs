@@ -3,7 +3,7 @@ namespace Database_Generator
     partial class SerialControl
     {
         /// <summary>
-        /// The control fields are declared in SerialControl.cs and Dispose is in SerialControl.8.cs.
+        /// The control fields are declared in SerialControl.cs and Dispose is in SerialControl.TypeChecksAndRowMenu.cs.
         /// Layout as recorded in Form_property.SerialFormUI; the grid columns are named as the code
         /// reads them, the first five in the order Rows.Add fills them and Send last.
         /// </summary>
