@@ -13,7 +13,7 @@ using Xunit;
 namespace Database_Generator.Tests
 {
     /// <summary>
-    /// The device editor's own jobs (J14, J22-J26, J28, J29, J35, J38, J46): EditControl built and
+    /// The device editor's own jobs: EditControl built and
     /// subscribed as MainForm builds it, on a shown form, opened as MainForm.IntoEditPage opens it,
     /// over library files made from the shipped schema that Program's library paths point at.
     /// </summary>
@@ -166,7 +166,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J14_OpenedDeviceShowsItsFunctionsModesCommandsAndSettings()
+        public void OpenedDeviceShowsItsFunctionsModesCommandsAndSettings()
         {
             OpenSony();
             Assert.True(Get<CheckBox>("checkSerial").Checked && Get<CheckBox>("checkEthernet").Checked);
@@ -184,7 +184,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J22_VersionRefusesOtherCharactersAndTheTitleFollowsTheBrand()
+        public void VersionRefusesOtherCharactersAndTheTitleFollowsTheBrand()
         {
             OpenSony();
             var refused = new KeyPressEventArgs('#');
@@ -203,7 +203,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J23_FunctionWithRowsIsRemovedOnlyAfterTheQuestionAndTabsSwitch()
+        public void FunctionWithRowsIsRemovedOnlyAfterTheQuestionAndTabsSwitch()
         {
             OpenSony();
             CheckBox checkDO = Get<CheckBox>("checkDO");
@@ -230,7 +230,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J24_NewDeviceIsSavedIntoTheLibraryTablesWithoutLeavingABackup()
+        public void NewDeviceIsSavedIntoTheLibraryTablesWithoutLeavingABackup()
         {
             editor.InitPage(true, null, null, null, null, null, null, "", 0, 0, 0, "", ""); // MainForm.ShowControl(0)
             Application.DoEvents();
@@ -251,12 +251,12 @@ namespace Database_Generator.Tests
             Assert.Equal(new object[] { "Power On", "505752204F4E0D" }, Query("select action_name, action_cmd from T_UARTAction where action_index = '" + key + "_08'").Single());
             Assert.StartsWith("cfg=8,", (string)Query("select devCfg from T_DevCfg where cfgIndex = '" + key + "_08'").Single()[0]);
             Assert.Empty(Directory.GetFiles(folder, "bk-*"));
-            Assert.Equal(key, MainForm.sendmsg); // sent to a host window at quit (J4)
+            Assert.Equal(key, MainForm.sendmsg); // sent to a host window at quit
             Assert.Equal(new[] { 4 }, pages);
         }
 
         [Fact]
-        public void J25_SaveAsUnderAnotherVersionKeepsTheOriginal()
+        public void SaveAsUnderAnotherVersionKeepsTheOriginal()
         {
             OpenSony();
             Get<TextBox>("textVersion").Text = "V2.0";
@@ -268,7 +268,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J26_CancelLeavesAtOnceUnlessSomethingChanged()
+        public void CancelLeavesAtOnceUnlessSomethingChanged()
         {
             OpenSony();
             Click(Get<Button>("btnCancel"));
@@ -285,7 +285,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J28_LeftPanelHidesAndShowsAgain()
+        public void LeftPanelHidesAndShowsAgain()
         {
             OpenSony();
             Panel left = Get<Panel>("leftPanel");
@@ -297,7 +297,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J29_SerialPanelAndAdvancedIntervalReachTheSavedSettings()
+        public void SerialPanelAndAdvancedIntervalReachTheSavedSettings()
         {
             OpenSony();
             SerialSettingsPanel panel = editor.m_serialSettingsPanel;
@@ -324,7 +324,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J35_HttpCommandIsSavedThroughItsDialogIntoTheRowsHttpJson()
+        public void HttpCommandIsSavedThroughItsDialogIntoTheRowsHttpJson()
         {
             OpenAcme();
             SerialControl lan = Get<SerialControl>("ethernetControl");
@@ -361,7 +361,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J36_WebSocketRowIsSavedBeforeItsCommandIsEdited()
+        public void WebSocketRowIsSavedBeforeItsCommandIsEdited()
         {
             OpenAcme();
             ComboBox protocol = Get<ComboBox>(editor.m_ethernetPanel, "comboProtocol");
@@ -374,7 +374,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J38_PulseOutsideTheRangeIsRefusedAndAValidOneIsSavedInMilliseconds()
+        public void PulseOutsideTheRangeIsRefusedAndAValidOneIsSavedInMilliseconds()
         {
             OpenAcme();
             Click(Get<Label>("labelRelay"));
@@ -412,7 +412,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J46_AboutShowsTheProgramsNameAndVersion()
+        public void AboutShowsTheProgramsNameAndVersion()
         {
             using (var main = new MainForm())
             using (var closer = new DialogCloser())
@@ -424,7 +424,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J44_RightClickOnATestedRowOffersUntestAndTheSaveStoresIt()
+        public void RightClickOnATestedRowOffersUntestAndTheSaveStoresIt()
         {
             AccessHelper.ExecuteNonQuery(AccessHelper.connMy, CommandType.Text, "update T_UARTAction set tested=1");
             OpenSony();

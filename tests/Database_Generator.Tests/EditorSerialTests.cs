@@ -132,7 +132,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J32_AddedRowsGetFreshNamesAndADuplicateNameIsRefused()
+        public void AddedRowsGetFreshNamesAndADuplicateNameIsRefused()
         {
             SerialControl grid = Grid("Serial");
             Click(grid, "labelAdd");
@@ -154,7 +154,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J32_StarsInTheNameMustMatchTheCommandsMenusAndTextBoxes()
+        public void StarsInTheNameMustMatchTheCommandsMenusAndTextBoxes()
         {
             SerialControl grid = Grid("Serial");
             grid.DataGridLoadData(Rows("Input *", "IN [1,2,3]", "0", "Input", "IN [1,2,3]", "0",
@@ -175,7 +175,7 @@ namespace Database_Generator.Tests
         [InlineData("A]1[")]
         [InlineData("A(1")]
         [InlineData("A[1[2]]")]
-        public void J32_UnbalancedOrNestedBracketsAreRefusedWhenTheCellIsLeft(string command)
+        public void UnbalancedOrNestedBracketsAreRefusedWhenTheCellIsLeft(string command)
         {
             SerialControl grid = Grid("Serial");
             Click(grid, "labelAdd");
@@ -189,7 +189,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J33_SelectedRowsAreDuplicatedAsCopyAndDeleted()
+        public void SelectedRowsAreDuplicatedAsCopyAndDeleted()
         {
             SerialControl grid = Grid("Serial");
             grid.DataGridLoadData(Rows("Power On", "PWR ON", "1", "Input *", "IN [1,2]", "0"));
@@ -209,7 +209,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J33_DuplicateIsRefusedForAnExistingOrTooLongName()
+        public void DuplicateIsRefusedForAnExistingOrTooLongName()
         {
             SerialControl grid = Grid("Serial");
             string longName = new string('x', 65);
@@ -225,7 +225,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J34_RowsCopiedFromTheSerialGridArePastedIntoTheLanGrid()
+        public void RowsCopiedFromTheSerialGridArePastedIntoTheLanGrid()
         {
             SerialControl serial = Grid("Serial");
             SerialControl lan = Grid("Ethernet");
@@ -246,7 +246,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J44_ATestedRowIsMarkedUntestedFromItsContextMenu()
+        public void ATestedRowIsMarkedUntestedFromItsContextMenu()
         {
             SerialControl grid = Grid("Serial");
             grid.DataGridLoadData(Rows("Power On", "PWR ON", "1", "Power Off", "PWR OFF", "0"));
@@ -267,7 +267,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J32_AnIrRowAskedForAsManualInputGetsNoLearnButton()
+        public void AnIrRowAskedForAsManualInputGetsNoLearnButton()
         {
             SerialControl grid = Grid("IR");
             grid.ControlInit();
@@ -314,7 +314,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J31_DoRelayAndIrPanelsWriteTheIntervalAndReportOnlyChanges()
+        public void DoRelayAndIrPanelsWriteTheIntervalAndReportOnlyChanges()
         {
             CfgModel relay = new DoCfgModel();
             IrCfgModel ir = new IrCfgModel();
@@ -336,7 +336,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J31_LanProtocolChangeReachesTheGridAndTheCfgModel()
+        public void LanProtocolChangeReachesTheGridAndTheCfgModel()
         {
             SerialControl lan = Grid("Ethernet");
             EthernetCfgModel cfg = new EthernetCfgModel { port = "23", oriCfg = "" };
@@ -377,7 +377,7 @@ namespace Database_Generator.Tests
         }
 
         [Fact]
-        public void J31_TelnetLoginDelayIsKeptInMillisecondsWithinZeroTo180Seconds()
+        public void TelnetLoginDelayIsKeptInMillisecondsWithinZeroTo180Seconds()
         {
             EthernetCfgModel cfg = new EthernetCfgModel { port = "23" };
             System.Collections.Generic.List<string> actions = new System.Collections.Generic.List<string>();

@@ -12,8 +12,8 @@ using Xunit;
 namespace Database_Generator.Tests
 {
     /// <summary>
-    /// The message, script and command editors of the device editor (jobs J30, J31's HTTP
-    /// parameters, J36, J37), driven as a user would while their modal dialogs are open.
+    /// The message, script and command editors of the device editor (Listen scripts, HTTP
+    /// parameters, WebSocket commands, feedback), driven as a user would while their modal dialogs are open.
     /// </summary>
     public class MessageEditorTests
     {
