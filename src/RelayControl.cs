@@ -283,7 +283,7 @@ namespace Database_Generator
             this.lastPulse = Convert.ToSingle(textBoxPulse.Text).ToString();
         }
 
-        //#29#2 combox Enter時
+        //combox Enter時
         private void Combo_Enter(object sender, EventArgs e)
         {
             // When the host signals a category change, the drop-down is only hidden and shown
@@ -376,7 +376,7 @@ namespace Database_Generator
             dataGridView.Columns[2].Width = 230;
         }
 
-        //#31_#02_add
+        //add
         private void Add_Click(object sender, EventArgs e)
         {
             // Moving focus to the label ends any name edit in progress, so the CellEndEdit checks
@@ -566,7 +566,7 @@ namespace Database_Generator
             }
         }
 
-        //#31_#02_Duplicate
+        //Duplicate
         public void Duplicate(int rowIndex)
         {
             // Unlike Add, this method checks names before asking the host about a category change.
@@ -617,7 +617,6 @@ namespace Database_Generator
             }
         }
 
-        //#29#3
         private void Copy_Click(object sender, EventArgs e)
         {
             this.DuplicateRange();
@@ -648,13 +647,13 @@ namespace Database_Generator
             }
         }
 
-        //#31_#02_刪除currentRow
+        //刪除currentRow
         private void Delete_Click(object sender, EventArgs e)
         {
             this.Delete();
         }
 
-        //#31_#02_查看
+        //查看
         public DataTable GetNameTableFromDataGridView()
         {
             // Builds a two-column string table of each row's name and its grid index, so a match
@@ -679,7 +678,6 @@ namespace Database_Generator
             return dt;
         }
 
-        //#31_#02_
         public void DataGridViewFilter(string str)
         {
             DataTable dt = this.GetNameTableFromDataGridView();
@@ -828,7 +826,7 @@ namespace Database_Generator
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        //#31_#02_判斷重複
+        //判斷重複
         public bool IsSameName(bool mode = false)
         {
             if (!mode && !isEndEdit)
@@ -935,7 +933,6 @@ namespace Database_Generator
                 return;
             }
 
-            //#31_#02
             if (e.RowIndex == -1 && e.ColumnIndex == dataGridView.Columns["action_name"].Index)
             {
                 GlobalHelper.OrderFunctionList(dataGridView, ref upOrDown);
@@ -996,7 +993,7 @@ namespace Database_Generator
             labelSec.Visible = false;
         }
 
-        //#31_#02_save data
+        //save data
         public void SaveData(string index)
         {
             string tableName = string.Empty;
@@ -1040,7 +1037,7 @@ namespace Database_Generator
             }
         }
 
-        //#31_#02_convert
+        //convert
         public string ConvertCmd(string cmd)
         {
             string returnstr = string.Empty;
@@ -1152,7 +1149,7 @@ namespace Database_Generator
             return action_table;
         }
 
-        //#31_#02_ load data
+        //load data
         public void DataGridLoadData(DataTable table)
         {
             if (controlID == "DO")
@@ -1530,7 +1527,7 @@ namespace Database_Generator
             }
         }
 
-        //#31_#17_add Form_property_search
+        //add Form_property_search
         public void GetInMainUI()
         {
             // Writes C# source lines through ImportDataLog.WriteCS for a method that fills
@@ -1593,8 +1590,8 @@ namespace Database_Generator
 
         private void textBoxPulse_Leave(object sender, EventArgs e)
         {
-            //修改修正規表達式 bug #53            
-            //#56 re-write pulse format 
+            //修改修正規表達式
+            //re-write pulse format
             string regex = @"^-?(0|[1-9]\d*)(\.\d{1})?$";
 
             Regex r = new Regex(regex, RegexOptions.Compiled | RegexOptions.IgnoreCase);
@@ -1627,7 +1624,6 @@ namespace Database_Generator
                 }
 
                 lastPulse = value.ToString();
-                //#46
                 int index = dataGridView.CurrentCell.RowIndex;
                 // The command cells are updated only when the drop-down's text is exactly "Pulse".
                 if (combox.Text.Equals("Pulse"))
