@@ -22,8 +22,7 @@ namespace Database_Generator.Helper
         public static string CmdSpace(string Cmd, string mode)
         {
             string text = string.Empty;
-            bool flag = mode == "HEX";
-            if (flag)
+            if (mode == "HEX")
             {
                 int num = 0;
                 Cmd = Cmd.Replace(" ", "");
@@ -31,8 +30,7 @@ namespace Database_Generator.Helper
                 {
                     string text2 = Cmd.Substring(i, 1);
                     num++;
-                    bool flag2 = num != 0 && num % 2 == 0;
-                    if (flag2)
+                    if (num != 0 && num % 2 == 0)
                     {
                         text = text + text2 + " ";
                         num = 0;
@@ -44,13 +42,11 @@ namespace Database_Generator.Helper
                 }
                 // The guard keeps Substring from running on an empty result, as when Cmd held only
                 // spaces.
-                bool flag3 = !string.IsNullOrEmpty(text);
-                if (flag3)
+                if (!string.IsNullOrEmpty(text))
                 {
                     string text3 = string.Empty;
                     text3 = text.Substring(text.Length - 1, 1);
-                    bool flag4 = text3 == " ";
-                    if (flag4)
+                    if (text3 == " ")
                     {
                         text = text.Substring(0, text.Length - 1);
                     }
@@ -65,8 +61,7 @@ namespace Database_Generator.Helper
 
         public static string TimeConversion(string text, bool IsMS)
         {
-            bool flag = text.Equals(string.Empty);
-            if (flag)
+            if (text.Equals(string.Empty))
             {
                 text = "0";
             }
@@ -90,8 +85,7 @@ namespace Database_Generator.Helper
         public static bool IsCmdValid(string text, string mode)
         {
             string text2 = "";
-            bool flag = !FormatUtils.IsCmdValid(text, mode, ref text2);
-            if (flag)
+            if (!FormatUtils.IsCmdValid(text, mode, ref text2))
             {
                 GlobalHelper.ShowWarning(text2, FormStartPosition.CenterScreen);
                 return false;
@@ -107,12 +101,10 @@ namespace Database_Generator.Helper
         /// </summary>
         public static bool IsCmdValid(string text, string mode, ref string errorMsg)
         {
-            bool flag = mode == "HEX";
-            if (flag)
+            if (mode == "HEX")
             {
                 text = text.Replace(" ", "");
-                bool flag2 = text.Length % 2 != 0;
-                if (flag2)
+                if (text.Length % 2 != 0)
                 {
                     Language language = new Language();
                     errorMsg = language.GetString(DataBase_Generator.English_Mapping_Table.INVALID_STRING_6);
@@ -122,8 +114,7 @@ namespace Database_Generator.Helper
                 foreach (char c in text)
                 {
                     Match match = Regex.Match(c.ToString(), pattern);
-                    bool flag3 = !match.Success;
-                    if (flag3)
+                    if (!match.Success)
                     {
                         Language language2 = new Language();
                         errorMsg = language2.GetString(DataBase_Generator.English_Mapping_Table.HEX_FORMAT_WARNING_2);
@@ -150,14 +141,12 @@ namespace Database_Generator.Helper
             else
             {
                 List<int> list = GlobalHelper.FindPos(text, '.');
-                bool flag2 = list.Count != 0;
-                if (flag2)
+                if (list.Count != 0)
                 {
                     int num = text.IndexOf('.');
                     string text2 = text.Substring(0, num);
                     string text3 = text.Substring(num + 1, text.Length - 1 - num);
-                    bool flag3 = string.IsNullOrEmpty(text2) || string.IsNullOrEmpty(text3);
-                    if (flag3)
+                    if (string.IsNullOrEmpty(text2) || string.IsNullOrEmpty(text3))
                     {
                         return false;
                     }

@@ -21,15 +21,13 @@ namespace Database_Generator.Helper
 		public int TypeASCLim(string text, ref string error)
 		{
 			int num = text.IndexOf('-');
-			bool flag = num == 0;
-			if (flag)
+			if (num == 0)
 			{
 				num = text.IndexOf('-', num + 1);
 				if (num == -1)
 				{
 					float num2 = 0f;
-					bool flag2 = !float.TryParse(text, out num2);
-					if (flag2)
+					if (!float.TryParse(text, out num2))
 					{
 						error = this.lang.GetString(English_Mapping_Table.INVALID_STRING_7);
 						return 3;
@@ -45,20 +43,16 @@ namespace Database_Generator.Helper
 			}
 			string s = text.Substring(0, num);
 			string text2 = text.Substring(num + 1, text.Length - num - 1);
-			bool flag3 = s.Length == 0 || text2.Length == 0;
-			if (flag3)
+			if (s.Length == 0 || text2.Length == 0)
 			{
 				error = this.lang.GetString(English_Mapping_Table.INVALID_ASCII_RANGE);
 				return 3;
 			}
 			decimal d = default(decimal);
-			bool flag4 = decimal.TryParse(s, out d);
-			if (flag4)
+			if (decimal.TryParse(s, out d))
 			{
 				decimal lhs = default(decimal);
-				flag4 = decimal.TryParse(text2, out lhs);
-				bool flag5 = flag4;
-				if (flag5)
+				if (decimal.TryParse(text2, out lhs))
 				{
 					Console.WriteLine("upperBound now = {0}", lhs);
 				}
@@ -68,8 +62,7 @@ namespace Database_Generator.Helper
 					error = this.lang.GetString(English_Mapping_Table.INVALID_STRING_7);
 					return 3;
 				}
-				bool flag6 = d >= lhs;
-				if (flag6)
+				if (d >= lhs)
 				{
 					error = this.lang.GetString(English_Mapping_Table.INVALID_CMD_VALUE);
 					return 3;
@@ -86,8 +79,7 @@ namespace Database_Generator.Helper
 				// at most one: "1.5-9.5" passes, while "1.25-9.5" and "1.5-9" fail. Integer parts
 				// are measured after trimming '-', and more than 8 characters on either side
 				// fails.
-				bool flag7 = array.Length == 2;
-				if (flag7)
+				if (array.Length == 2)
 				{
 					num5 = array[0].Trim(new char[]
 					{
@@ -98,8 +90,7 @@ namespace Database_Generator.Helper
 					{
 						'.'
 					});
-					bool flag8 = array.Length == 2;
-					if (flag8)
+					if (array.Length == 2)
 					{
 						num6 = array[0].Trim(new char[]
 						{
@@ -107,8 +98,7 @@ namespace Database_Generator.Helper
 						}).Length;
 						num4 = array[1].Length;
 					}
-					bool flag9 = num3 > 1 || num4 > 1 || num3 != num4;
-					if (flag9)
+					if (num3 > 1 || num4 > 1 || num3 != num4)
 					{
 						error = this.lang.GetString(English_Mapping_Table.INVALID_DECIMAL_POINT);
 						return 3;
@@ -128,8 +118,7 @@ namespace Database_Generator.Helper
 						'-'
 					}).Length;
 				}
-				bool flag10 = num5 > 8 || num6 > 8;
-				if (flag10)
+				if (num5 > 8 || num6 > 8)
 				{
 					error = this.lang.GetString(English_Mapping_Table.INVALID_DECIMAL_PLACE_LENGTH);
 					return 3;
@@ -148,8 +137,7 @@ namespace Database_Generator.Helper
 		public bool IsDefaultAsciiValid(string defaultVarStr, string minStr, string maxStr, ref string errorMessage)
 		{
 			decimal num = default(decimal);
-			bool flag = !decimal.TryParse(defaultVarStr, out num);
-			if (flag)
+			if (!decimal.TryParse(defaultVarStr, out num))
 			{
 				Console.WriteLine("INVALID_DEFAULT_VALUE = {0}", num);
 				errorMessage = this.lang.GetString(English_Mapping_Table.INVALID_DEFAULT_VALUE);
@@ -157,8 +145,7 @@ namespace Database_Generator.Helper
 			}
 			decimal num2 = decimal.Parse(minStr);
 			decimal num3 = decimal.Parse(maxStr);
-			bool flag2 = num < num2 || num > num3;
-			if (flag2)
+			if (num < num2 || num > num3)
 			{
 				Console.WriteLine("Default value out of range = {0}", num);
 				errorMessage = this.lang.GetString(English_Mapping_Table.DEFAULT_VALUE_OUT_OF_RANGE);
@@ -204,8 +191,7 @@ namespace Database_Generator.Helper
 			string input2 = text.Substring(num + 1, text.Length - num - 1);
 			string text2 = Regex.Replace(input, "\\s+", "");
 			string text3 = Regex.Replace(input2, "\\s+", "");
-			bool flag = text2.Length % 2 != 0 || text3.Length % 2 != 0 || text2.Length < 2 || text2.Length > 6 || text3.Length < 2 || text3.Length > 6;
-			if (flag)
+			if (text2.Length % 2 != 0 || text3.Length % 2 != 0 || text2.Length < 2 || text2.Length > 6 || text3.Length < 2 || text3.Length > 6)
 			{
 				error = this.lang.GetString(English_Mapping_Table.INVALID_STRING_8);
 				return 1;
@@ -214,8 +200,7 @@ namespace Database_Generator.Helper
 			foreach (char c in text2)
 			{
 				Match match = Regex.Match(c.ToString(), pattern);
-				bool flag2 = !match.Success;
-				if (flag2)
+				if (!match.Success)
 				{
 					error = this.lang.GetString(English_Mapping_Table.HEX_VALUE_ERROR);
 					return 1;
@@ -224,8 +209,7 @@ namespace Database_Generator.Helper
 			foreach (char c2 in text3)
 			{
 				Match match2 = Regex.Match(c2.ToString(), pattern);
-				bool flag3 = !match2.Success;
-				if (flag3)
+				if (!match2.Success)
 				{
 					error = this.lang.GetString(English_Mapping_Table.HEX_VALUE_ERROR);
 					return 1;
@@ -233,8 +217,7 @@ namespace Database_Generator.Helper
 			}
 			int num2 = Convert.ToInt32(text2, 16);
 			int num3 = Convert.ToInt32(text3, 16);
-			bool flag4 = num2 >= num3;
-			if (flag4)
+			if (num2 >= num3)
 			{
 				error = this.lang.GetString(English_Mapping_Table.INVALID_CMD_VALUE);
 				return 1;
@@ -253,8 +236,7 @@ namespace Database_Generator.Helper
 			foreach (char c in defaultVarStr)
 			{
 				Match match = Regex.Match(c.ToString(), pattern);
-				bool flag = !match.Success;
-				if (flag)
+				if (!match.Success)
 				{
 					errorMessage = this.lang.GetString(English_Mapping_Table.HEX_VALUE_ERROR);
 					return false;
@@ -272,8 +254,7 @@ namespace Database_Generator.Helper
 				int num = Convert.ToInt32(minStr, 16);
 				int num2 = Convert.ToInt32(maxStr, 16);
 				int num3 = Convert.ToInt32(defaultVarStr, 16);
-				bool flag3 = num3 < num || num3 > num2;
-				if (flag3)
+				if (num3 < num || num3 > num2)
 				{
 					errorMessage = this.lang.GetString(English_Mapping_Table.INVALID_DEFAULT_VALUE);
 					result = false;

@@ -90,8 +90,7 @@ namespace Database_Generator.Helper
 			this.GetFunctionList(scriptContent, "(?:function\\s)?(vk_(?:parser|docommands))(?:_([^_(]*))?(?:_([^_(]*))?(?:\\s)*\\(([^\\)]*)\\).*", ref resultList);
 			int num = this.CheckParserFunction(resultList, triggerMode);
 			int result;
-			bool flag = num != 0;
-			if (flag)
+			if (num != 0)
 			{
 				resultList.Clear();
 				result = num;
@@ -99,8 +98,7 @@ namespace Database_Generator.Helper
 			else
 			{
 				num = this.CheckDoCommandsFunction(resultList, ref doActionList, ref varList);
-				bool flag2 = num != 0;
-				if (flag2)
+				if (num != 0)
 				{
 					resultList.Clear();
 					result = num;
@@ -110,8 +108,7 @@ namespace Database_Generator.Helper
 					// The Lua check runs only after both name checks pass. Its own code is
 					// replaced by -1, and its error text is saved for GetParsingErrorMessage.
 					num = LuaScriptChecker.CheckLuaScript(scriptContent);
-					bool flag3 = num != 0;
-					if (flag3)
+					if (num != 0)
 					{
 						this.m_luaErrMsg = LuaScriptChecker.GetLastParserErrorTextConst();
 						num = -1;
@@ -151,36 +148,30 @@ namespace Database_Generator.Helper
 			int result;
 			foreach (FunctionParserResult functionParserResult in resultList)
 			{
-				bool flag = functionParserResult.functionId == "*";
-				if (flag)
+				if (functionParserResult.functionId == "*")
 				{
 					result = -2;
 					return result;
 				}
-				bool flag2 = functionParserResult.functionIndex == "*";
-				if (flag2)
+				if (functionParserResult.functionIndex == "*")
 				{
 					result = -2;
 					return result;
 				}
-				bool flag3 = functionParserResult.parameters == "*";
-				if (flag3)
+				if (functionParserResult.parameters == "*")
 				{
 					result = -2;
 					return result;
 				}
-				bool flag4 = functionParserResult.functionName == "vk_parser";
-				if (flag4)
+				if (functionParserResult.functionName == "vk_parser")
 				{
 					num++;
-					bool flag5 = triggerMode == "independent";
-					if (flag5)
+					if (triggerMode == "independent")
 					{
 						int num2 = 0;
 						// The index is compared with the running count, so a first vk_parser_2
 						// fails with -3.
-						bool flag6 = !int.TryParse(functionParserResult.functionIndex, out num2) || num2 != num;
-						if (flag6)
+						if (!int.TryParse(functionParserResult.functionIndex, out num2) || num2 != num)
 						{
 							result = -3;
 							return result;
@@ -190,20 +181,17 @@ namespace Database_Generator.Helper
 						for (int i = 0; i < parameters.Length; i++)
 						{
 							char c = parameters[i];
-							bool flag7 = c == ',';
-							if (flag7)
+							if (c == ',')
 							{
 								num3++;
 							}
 						}
-						bool flag8 = num3 != 0;
-						if (flag8)
+						if (num3 != 0)
 						{
 							result = -4;
 							return result;
 						}
-						bool flag9 = functionParserResult.parameters == string.Empty;
-						if (flag9)
+						if (functionParserResult.parameters == string.Empty)
 						{
 							result = -4;
 							return result;
@@ -211,8 +199,7 @@ namespace Database_Generator.Helper
 					}
 					else
 					{
-						bool flag10 = functionParserResult.parameters == string.Empty;
-						if (flag10)
+						if (functionParserResult.parameters == string.Empty)
 						{
 							result = -5;
 							return result;
@@ -222,20 +209,17 @@ namespace Database_Generator.Helper
 						for (int j = 0; j < parameters2.Length; j++)
 						{
 							char c2 = parameters2[j];
-							bool flag11 = c2 == ',';
-							if (flag11)
+							if (c2 == ',')
 							{
 								num4++;
 							}
 						}
-						bool flag12 = num4 != 0;
-						if (flag12)
+						if (num4 != 0)
 						{
 							result = -5;
 							return result;
 						}
-						bool flag13 = functionParserResult.functionIndex != string.Empty;
-						if (flag13)
+						if (functionParserResult.functionIndex != string.Empty)
 						{
 							result = -7;
 							return result;
@@ -245,11 +229,9 @@ namespace Database_Generator.Helper
 			}
 			this.m_functionCnt = num;
 			// Zero or several vk_parser matches give -6 in independent mode and -7 otherwise.
-			bool flag14 = this.m_functionCnt != 1;
-			if (flag14)
+			if (this.m_functionCnt != 1)
 			{
-				bool flag15 = triggerMode == "independent";
-				if (flag15)
+				if (triggerMode == "independent")
 				{
 					result = -6;
 				}
@@ -260,8 +242,7 @@ namespace Database_Generator.Helper
 			}
 			else
 			{
-				bool flag16 = this.m_functionCnt < 1;
-				if (flag16)
+				if (this.m_functionCnt < 1)
 				{
 					result = -8;
 				}
@@ -286,18 +267,15 @@ namespace Database_Generator.Helper
 			List<FunctionParserResult> list = new List<FunctionParserResult>();
 			foreach (FunctionParserResult parseResult in resultList)
 			{
-				bool flag = parseResult.functionName == "vk_docommands";
-				if (flag)
+				if (parseResult.functionName == "vk_docommands")
 				{
 					IEnumerable<FunctionParserResult> source = from x in list
 															   where x.functionIndex == parseResult.functionIndex
 															   select x;
-					bool flag2 = source.Count<FunctionParserResult>() > 0;
-					if (flag2)
+					if (source.Count<FunctionParserResult>() > 0)
 					{
 						FunctionParserResult functionParserResult = source.ElementAt(0);
-						bool flag3 = functionParserResult.functionId != parseResult.functionId || functionParserResult.parameters != parseResult.parameters;
-						if (flag3)
+						if (functionParserResult.functionId != parseResult.functionId || functionParserResult.parameters != parseResult.parameters)
 						{
 							result = -12;
 							return result;
@@ -321,15 +299,13 @@ namespace Database_Generator.Helper
 				functionInfo.m_functionName = functionParserResult2.functionName;
 				// A missing or non-integer index returns -13. The FunctionInfo is appended before
 				// its parameters are checked.
-				bool flag4 = functionParserResult2.functionIndex == string.Empty;
-				if (flag4)
+				if (functionParserResult2.functionIndex == string.Empty)
 				{
 					result = -13;
 					return result;
 				}
 				int num = 0;
-				bool flag5 = !int.TryParse(functionParserResult2.functionIndex, out num);
-				if (flag5)
+				if (!int.TryParse(functionParserResult2.functionIndex, out num))
 				{
 					result = -13;
 					return result;
@@ -351,8 +327,7 @@ namespace Database_Generator.Helper
 					paramInfo.name = match.Groups[2].Value;
 					Regex regex2 = new Regex("^[^\\s]*$");
 					MatchCollection matchCollection2 = regex2.Matches(paramInfo.name);
-					bool flag6 = matchCollection2.Count <= 0;
-					if (flag6)
+					if (matchCollection2.Count <= 0)
 					{
 						result = -14;
 						return result;
@@ -362,22 +337,19 @@ namespace Database_Generator.Helper
 					hashSet3.Add(paramInfo.name);
 					// A set that grows more slowly than the list means a repeat within this
 					// function: a repeated name returns -9 and a repeated id returns -10.
-					bool flag7 = functionInfo.m_parameters.Count != hashSet3.Count;
-					if (flag7)
+					if (functionInfo.m_parameters.Count != hashSet3.Count)
 					{
 						result = -9;
 						return result;
 					}
-					bool flag8 = functionInfo.m_parameters.Count != hashSet4.Count;
-					if (flag8)
+					if (functionInfo.m_parameters.Count != hashSet4.Count)
 					{
 						result = -10;
 						return result;
 					}
 					// Variables are matched by name across all functions, so a name reused with
 					// another id keeps its first id in varList.
-					bool flag9 = !varList.Exists((VariableModel varObj) => varObj.name.Equals(paramInfo.name));
-					if (flag9)
+					if (!varList.Exists((VariableModel varObj) => varObj.name.Equals(paramInfo.name)))
 					{
 						VariableModel variableModel = new VariableModel();
 						// Rebuilds the script form, e.g. "vk_var_1_level", with id "1".
@@ -391,16 +363,14 @@ namespace Database_Generator.Helper
 			// Across functions, a repeated id segment returns -11 and a repeated index returns -12.
 			// Indexes compare as integers, so "01" and "1" clash even though the first pass kept
 			// both strings. This check assumes doActionList arrived empty.
-			bool flag10 = doActionList.Count != hashSet.Count;
-			if (flag10)
+			if (doActionList.Count != hashSet.Count)
 			{
 				doActionList.Clear();
 				result = -11;
 			}
 			else
 			{
-				bool flag11 = doActionList.Count != hashSet2.Count;
-				if (flag11)
+				if (doActionList.Count != hashSet2.Count)
 				{
 					doActionList.Clear();
 					result = -12;
