@@ -258,7 +258,7 @@ namespace Database_Generator.EditMessages
 
                 ComboboxItem alias = new ComboboxItem();
                 alias.Text = strText;
-                alias.Value = time * 1000;
+                alias.Value = time * MILLI_SEC_UNIT;
                 comboFrequency.Items.Add(alias);
             }
 
@@ -274,7 +274,7 @@ namespace Database_Generator.EditMessages
                 ComboboxItem alias = new ComboboxItem();
                 alias.Text = strText;
                 // Seconds times 1000 gives milliseconds, so the 2 s entry holds 2000.
-                alias.Value = time * 1000;
+                alias.Value = time * MILLI_SEC_UNIT;
                 comboFrequency.Items.Add(alias);
             }
 
@@ -284,21 +284,21 @@ namespace Database_Generator.EditMessages
             alias1.Text = strText;
             // Each minute counts as 60 000 ms, so the 1 minute entry holds 60000 and the 3 minute
             // entry holds 180000.
-            alias1.Value = time * 1000 * 60;
+            alias1.Value = time * MILLI_SEC_UNIT * MIN_UNIT;
             comboFrequency.Items.Add(alias1);
 
             time = 3;
             strText = String.Format("{0:0.0}", time) + " " + lang.GetString(English_Mapping_Table.MIN);
             ComboboxItem alias2 = new ComboboxItem();
             alias2.Text = strText;
-            alias2.Value = time * 1000 * 60;
+            alias2.Value = time * MILLI_SEC_UNIT * MIN_UNIT;
             comboFrequency.Items.Add(alias2);
 
             time = 5;
             strText = String.Format("{0:0.0}", time) + " " + lang.GetString(English_Mapping_Table.MIN);
             ComboboxItem alias3 = new ComboboxItem();
             alias3.Text = strText;
-            alias3.Value = time * 1000 * 60;
+            alias3.Value = time * MILLI_SEC_UNIT * MIN_UNIT;
             comboFrequency.Items.Add(alias3);
 
             // time is printed before it is increased, so the six passes give 10, 20, 30, 40, 50
@@ -310,7 +310,7 @@ namespace Database_Generator.EditMessages
                 strText = String.Format("{0:0}", time) + " " + lang.GetString(English_Mapping_Table.MIN);
                 ComboboxItem alias = new ComboboxItem();
                 alias.Text = strText;
-                alias.Value = time * 1000 * 60;
+                alias.Value = time * MILLI_SEC_UNIT * MIN_UNIT;
                 comboFrequency.Items.Add(alias);
                 time += interval;
             }
@@ -662,9 +662,7 @@ namespace Database_Generator.EditMessages
         /// </summary>
         private void dataGridVariable_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Column indexes 1 and 3 are the Type and DefaultValue columns, as in the
-            // VARIABLE_*_COL_IDX constants.
-            if (dataGridVariable.CurrentCell != null && dataGridVariable.CurrentCell.ColumnIndex == 1)
+            if (dataGridVariable.CurrentCell != null && dataGridVariable.CurrentCell.ColumnIndex == VARIABLE_TYPE_COL_IDX)
             {
                 string type = (string)dataGridVariable.CurrentCell.Value;
                 if (type.Equals("STRING", StringComparison.OrdinalIgnoreCase))
@@ -700,7 +698,7 @@ namespace Database_Generator.EditMessages
                     dataGridVariable["DefaultValue", e.RowIndex].Value = "00";
                 }
             }
-            else if (dataGridVariable.CurrentCell != null && dataGridVariable.CurrentCell.ColumnIndex == 3)
+            else if (dataGridVariable.CurrentCell != null && dataGridVariable.CurrentCell.ColumnIndex == VARIABLE_DEFAULT_VALUE_COL_IDX)
             {
                 VariableModel rowData = (VariableModel)dataGridVariable["VariableName", e.RowIndex].Tag;
                 rowData.defaultValue = (string)dataGridVariable["DefaultValue", e.RowIndex].Value;

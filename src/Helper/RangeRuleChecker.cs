@@ -118,7 +118,7 @@ namespace Database_Generator.Helper
 						'-'
 					}).Length;
 				}
-				if (num5 > 8 || num6 > 8)
+				if (num5 > DIGIT_LIMIT || num6 > DIGIT_LIMIT)
 				{
 					error = this.lang.GetString(English_Mapping_Table.INVALID_DECIMAL_PLACE_LENGTH);
 					return 3;
@@ -191,7 +191,7 @@ namespace Database_Generator.Helper
 			string input2 = text.Substring(num + 1, text.Length - num - 1);
 			string text2 = Regex.Replace(input, "\\s+", "");
 			string text3 = Regex.Replace(input2, "\\s+", "");
-			if (text2.Length % 2 != 0 || text3.Length % 2 != 0 || text2.Length < 2 || text2.Length > 6 || text3.Length < 2 || text3.Length > 6)
+			if (text2.Length % 2 != 0 || text3.Length % 2 != 0 || text2.Length < HEX_MIN_LEN || text2.Length > HEX_MAX_LEN || text3.Length < HEX_MIN_LEN || text3.Length > HEX_MAX_LEN)
 			{
 				error = this.lang.GetString(English_Mapping_Table.INVALID_STRING_8);
 				return 1;
@@ -242,7 +242,7 @@ namespace Database_Generator.Helper
 					return false;
 				}
 			}
-			bool flag2 = defaultVarStr.Length % 2 != 0 || defaultVarStr.Length < 2 || defaultVarStr.Length > 6;
+			bool flag2 = defaultVarStr.Length % 2 != 0 || defaultVarStr.Length < HEX_MIN_LEN || defaultVarStr.Length > HEX_MAX_LEN;
 			bool result;
 			if (flag2)
 			{
@@ -268,14 +268,14 @@ namespace Database_Generator.Helper
 		}
 
 		/// <summary>
-		/// Same value as the literal 8 in the digit-length check of TypeASCLim.
+		/// Most characters an integer part may have in TypeASCLim, '-' not counted.
 		/// </summary>
 		private const int DIGIT_LIMIT = 8;
 
 		private Language lang = new Language();
 
 		/// <summary>
-		/// Same bounds as the literal 2 and 6 in the hex length checks.
+		/// Shortest and longest hex bound or default, in characters.
 		/// </summary>
 		private const int HEX_MIN_LEN = 2;
 

@@ -87,7 +87,7 @@ namespace Database_Generator.Helper
 			// "vk_parser_1(data)" the id group is empty. Index and id cannot hold '_' or '(', and
 			// parameters end at the first ')'. Because "function " is optional, calls match as
 			// well as definitions.
-			this.GetFunctionList(scriptContent, "(?:function\\s)?(vk_(?:parser|docommands))(?:_([^_(]*))?(?:_([^_(]*))?(?:\\s)*\\(([^\\)]*)\\).*", ref resultList);
+			this.GetFunctionList(scriptContent, REGX_LUA_SCRIPT_VK_FUNCTION, ref resultList);
 			int num = this.CheckParserFunction(resultList, triggerMode);
 			int result;
 			if (num != 0)
@@ -163,7 +163,7 @@ namespace Database_Generator.Helper
 					result = -2;
 					return result;
 				}
-				if (functionParserResult.functionName == "vk_parser")
+				if (functionParserResult.functionName == FUNCTION_NAME_VKPARSER)
 				{
 					num++;
 					if (triggerMode == "independent")
@@ -267,7 +267,7 @@ namespace Database_Generator.Helper
 			List<FunctionParserResult> list = new List<FunctionParserResult>();
 			foreach (FunctionParserResult parseResult in resultList)
 			{
-				if (parseResult.functionName == "vk_docommands")
+				if (parseResult.functionName == FUNCTION_NAME_VKDOCOMMANDS)
 				{
 					IEnumerable<FunctionParserResult> source = from x in list
 															   where x.functionIndex == parseResult.functionIndex
@@ -318,14 +318,14 @@ namespace Database_Generator.Helper
 				// A name runs to the next comma, so "vk_var_1_level ,x" yields "level " and fails
 				// the whitespace check with -14. int.Parse throws OverflowException on an id too
 				// long for an int.
-				Regex regex = new Regex("vk_var_([\\d]+)_([^,]+),?");
+				Regex regex = new Regex(REGX_LUA_SPLIT_CUSTOM_PARAMETER);
 				MatchCollection matchCollection = regex.Matches(parameters);
 				foreach (Match match in matchCollection)
 				{
 					ParamInfo paramInfo = new ParamInfo();
 					paramInfo.id = int.Parse(match.Groups[1].Value);
 					paramInfo.name = match.Groups[2].Value;
-					Regex regex2 = new Regex("^[^\\s]*$");
+					Regex regex2 = new Regex(REGX_LUA_SPLIT_PARAMETER_NAME);
 					MatchCollection matchCollection2 = regex2.Matches(paramInfo.name);
 					if (matchCollection2.Count <= 0)
 					{
@@ -383,9 +383,6 @@ namespace Database_Generator.Helper
 			return result;
 		}
 
-		/// <summary>
-		/// Same pattern as the literal passed to GetFunctionList in Parse.
-		/// </summary>
 		private const string REGX_LUA_SCRIPT_VK_FUNCTION = "(?:function\\s)?(vk_(?:parser|docommands))(?:_([^_(]*))?(?:_([^_(]*))?(?:\\s)*\\(([^\\)]*)\\).*";
 
 		private const string REGX_LUA_SPLIT_CUSTOM_PARAMETER = "vk_var_([\\d]+)_([^,]+),?";
