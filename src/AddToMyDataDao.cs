@@ -434,7 +434,7 @@ namespace Database_Generator
             sql = sql = String.Format("select distinct {0} from T_Model_Info where {1} > 2000000000 order by {2} asc", Id, Id, Id);
             DataTable dt = new DataTable();
             dt = AccessHelper.ExecuteQuery(conn, sql);
-            int ActionIdAdd = 2000000001;
+            int ActionIdAdd = ImportDeviceControl.CUSTOM_START_ID;
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -478,7 +478,7 @@ namespace Database_Generator
                 {
                     sql = sql = String.Format("select distinct {0} from T_Model_Info where {1} > 2000000000 order by {2} asc", Id, Id, Id);
                     dt = AccessHelper.ExecuteQuery(conn, sql);
-                    int ActionIdAdd = 2000000001;
+                    int ActionIdAdd = ImportDeviceControl.CUSTOM_START_ID;
                     if (dt.Rows.Count > 0)
                     {
                         for (int i = 0; i < dt.Rows.Count; i++)
@@ -618,7 +618,7 @@ namespace Database_Generator
         {
             string sql = "select distinct action_id from T_Action_Info where action_id > 2000000000 order by action_id asc";
             DataTable dt = AccessHelper.ExecuteQuery(conn, sql);
-            int ActionIdAdd = 2000000001;
+            int ActionIdAdd = ImportDeviceControl.CUSTOM_START_ID;
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -708,7 +708,7 @@ namespace Database_Generator
                     }
                     else
                     {
-                        actionId = 2000000001;
+                        actionId = ImportDeviceControl.CUSTOM_START_ID;
                     }
                 }
                 else

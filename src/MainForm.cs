@@ -1036,12 +1036,12 @@ namespace Database_Generator
 
         private void MenuAddNewDevice_Click(object sender, EventArgs e)
         {
-            ShowControl(0);
+            ShowControl((int)ControlIndex.NewDevice);
         }
 
         private void MenuAddDeviceFromQuatato_Click(object sender, EventArgs e)
         {
-            ShowControl(1);
+            ShowControl((int)ControlIndex.Quatato);
         }
 
         /// <summary>
@@ -1131,11 +1131,11 @@ namespace Database_Generator
         }
 
         /// <summary>
-        /// Both vendor-library menu items route through ShowControl(1).
+        /// Both vendor-library menu items route through ShowControl with ControlIndex.Quatato.
         /// </summary>
         private void MenuQuatatoLibrary_Click(object sender, EventArgs e)
         {
-            ShowControl(1);
+            ShowControl((int)ControlIndex.Quatato);
         }
 
         public void DoSomethingWhenClosing()

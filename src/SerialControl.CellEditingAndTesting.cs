@@ -736,15 +736,15 @@ namespace Database_Generator
                             int capacity = learnCmd.Length;
                             StringBuilder sb = new StringBuilder(capacity);
                             int result = convertToDrarotec(learnCmd, sb, ref capacity);
-                            if (result == -1)
+                            if (result == PRONTO_CONVERT_FAIL)
                             {
                                 GlobalHelper.ShowWarning(lang.GetString(English_Mapping_Table.PRONTO_CODE_FORMAT_ERROR), "Attention");
                                 return;
                             }
-                            else if (result == -2)
+                            else if (result == PRONTO_BUFFER_LEN_INSUFFICIENT)
                             {
                                 sb = new StringBuilder(capacity);
-                                if (convertToDrarotec(learnCmd, sb, ref capacity) != 0)
+                                if (convertToDrarotec(learnCmd, sb, ref capacity) != PRONTO_CONVERT_SUCCESS)
                                 {
                                     GlobalHelper.ShowWarning(lang.GetString(English_Mapping_Table.PRONTO_CODE_FORMAT_ERROR), "Attention");
                                     return;

@@ -168,8 +168,8 @@ namespace Database_Generator.TestCommandSendForm
 
         public void SaveCurrentFeedbackModel(object sender, EventArgs e)
         {
-            // Always reads edit area 0, the feedback tab, whichever tab is selected.
-            FeedbackEditArea feedbackEdit = (FeedbackEditArea)tabControlX1.editAreaCtrlList[0];
+            // Always reads the feedback tab's edit area, whichever tab is selected.
+            FeedbackEditArea feedbackEdit = (FeedbackEditArea)tabControlX1.editAreaCtrlList[(int)CommandType.Feedback];
             FeedbackModel feedbackModel = feedbackEdit.GetFeedbackObject();
             feedbackTpc.SaveCurrentEditItem(feedbackModel);
         }
