@@ -20,14 +20,14 @@ namespace Database_Generator.Helper
 		/// </summary>
 		public int TypeASCLim(string text, ref string error)
 		{
-			int num = text.IndexOf('-');
-			if (num == 0)
+			int dashPos = text.IndexOf('-');
+			if (dashPos == 0)
 			{
-				num = text.IndexOf('-', num + 1);
-				if (num == -1)
+				dashPos = text.IndexOf('-', dashPos + 1);
+				if (dashPos == -1)
 				{
-					float num2 = 0f;
-					if (!float.TryParse(text, out num2))
+					float value = 0f;
+					if (!float.TryParse(text, out value))
 					{
 						error = this.lang.GetString(English_Mapping_Table.INVALID_STRING_7);
 						return 3;
@@ -36,25 +36,25 @@ namespace Database_Generator.Helper
 					return 1;
 				}
 			}
-			if (num == -1)
+			if (dashPos == -1)
 			{
 				error = this.lang.GetString(English_Mapping_Table.INVALID_ASCII_RANGE);
 				return 3;
 			}
-			string s = text.Substring(0, num);
-			string text2 = text.Substring(num + 1, text.Length - num - 1);
-			if (s.Length == 0 || text2.Length == 0)
+			string lowerText = text.Substring(0, dashPos);
+			string upperText = text.Substring(dashPos + 1, text.Length - dashPos - 1);
+			if (lowerText.Length == 0 || upperText.Length == 0)
 			{
 				error = this.lang.GetString(English_Mapping_Table.INVALID_ASCII_RANGE);
 				return 3;
 			}
-			decimal d = default(decimal);
-			if (decimal.TryParse(s, out d))
+			decimal lower = default(decimal);
+			if (decimal.TryParse(lowerText, out lower))
 			{
-				decimal lhs = default(decimal);
-				if (decimal.TryParse(text2, out lhs))
+				decimal upper = default(decimal);
+				if (decimal.TryParse(upperText, out upper))
 				{
-					Console.WriteLine("upperBound now = {0}", lhs);
+					Console.WriteLine("upperBound now = {0}", upper);
 				}
 				else
 				{
@@ -62,16 +62,16 @@ namespace Database_Generator.Helper
 					error = this.lang.GetString(English_Mapping_Table.INVALID_STRING_7);
 					return 3;
 				}
-				if (d >= lhs)
+				if (lower >= upper)
 				{
 					error = this.lang.GetString(English_Mapping_Table.INVALID_CMD_VALUE);
 					return 3;
 				}
-				int num3 = 0;
-				int num4 = 0;
-				int num5 = 0;
-				int num6 = 0;
-				string[] array = s.Split(new char[]
+				int lowerDecimals = 0;
+				int upperDecimals = 0;
+				int lowerDigits = 0;
+				int upperDigits = 0;
+				string[] parts = lowerText.Split(new char[]
 				{
 					'.'
 				});
@@ -79,26 +79,26 @@ namespace Database_Generator.Helper
 				// at most one: "1.5-9.5" passes, while "1.25-9.5" and "1.5-9" fail. Integer parts
 				// are measured after trimming '-', and more than 8 characters on either side
 				// fails.
-				if (array.Length == 2)
+				if (parts.Length == 2)
 				{
-					num5 = array[0].Trim(new char[]
+					lowerDigits = parts[0].Trim(new char[]
 					{
 						'-'
 					}).Length;
-					num3 = array[1].Length;
-					array = text2.Split(new char[]
+					lowerDecimals = parts[1].Length;
+					parts = upperText.Split(new char[]
 					{
 						'.'
 					});
-					if (array.Length == 2)
+					if (parts.Length == 2)
 					{
-						num6 = array[0].Trim(new char[]
+						upperDigits = parts[0].Trim(new char[]
 						{
 							'-'
 						}).Length;
-						num4 = array[1].Length;
+						upperDecimals = parts[1].Length;
 					}
-					if (num3 > 1 || num4 > 1 || num3 != num4)
+					if (lowerDecimals > 1 || upperDecimals > 1 || lowerDecimals != upperDecimals)
 					{
 						error = this.lang.GetString(English_Mapping_Table.INVALID_DECIMAL_POINT);
 						return 3;
@@ -109,16 +109,16 @@ namespace Database_Generator.Helper
 					// Without a point in the lower bound, the whole length of each side, less any
 					// '-', is held to the limit of 8, so a point in the upper bound counts as a
 					// character.
-					num5 = s.Trim(new char[]
+					lowerDigits = lowerText.Trim(new char[]
 					{
 						'-'
 					}).Length;
-					num6 = text2.Trim(new char[]
+					upperDigits = upperText.Trim(new char[]
 					{
 						'-'
 					}).Length;
 				}
-				if (num5 > DIGIT_LIMIT || num6 > DIGIT_LIMIT)
+				if (lowerDigits > DIGIT_LIMIT || upperDigits > DIGIT_LIMIT)
 				{
 					error = this.lang.GetString(English_Mapping_Table.INVALID_DECIMAL_PLACE_LENGTH);
 					return 3;
@@ -136,34 +136,33 @@ namespace Database_Generator.Helper
 		/// </summary>
 		public bool IsDefaultAsciiValid(string defaultVarStr, string minStr, string maxStr, ref string errorMessage)
 		{
-			decimal num = default(decimal);
-			if (!decimal.TryParse(defaultVarStr, out num))
+			decimal defaultValue = default(decimal);
+			if (!decimal.TryParse(defaultVarStr, out defaultValue))
 			{
-				Console.WriteLine("INVALID_DEFAULT_VALUE = {0}", num);
+				Console.WriteLine("INVALID_DEFAULT_VALUE = {0}", defaultValue);
 				errorMessage = this.lang.GetString(English_Mapping_Table.INVALID_DEFAULT_VALUE);
 				return false;
 			}
-			decimal num2 = decimal.Parse(minStr);
-			decimal num3 = decimal.Parse(maxStr);
-			if (num < num2 || num > num3)
+			decimal min = decimal.Parse(minStr);
+			decimal max = decimal.Parse(maxStr);
+			if (defaultValue < min || defaultValue > max)
 			{
-				Console.WriteLine("Default value out of range = {0}", num);
+				Console.WriteLine("Default value out of range = {0}", defaultValue);
 				errorMessage = this.lang.GetString(English_Mapping_Table.DEFAULT_VALUE_OUT_OF_RANGE);
 				return false;
 			}
-			string[] array = minStr.Split(new char[]
+			string[] minParts = minStr.Split(new char[]
 			{
 				'.'
 			});
-			string[] array2 = defaultVarStr.Split(new char[]
+			string[] defaultParts = defaultVarStr.Split(new char[]
 			{
 				'.'
 			});
-			bool flag3 = array.Length != array2.Length;
 			bool result;
-			if (flag3)
+			if (minParts.Length != defaultParts.Length)
 			{
-				Console.WriteLine("INVALID_DEFAULT_VALUE = {0}", num);
+				Console.WriteLine("INVALID_DEFAULT_VALUE = {0}", defaultValue);
 				errorMessage = this.lang.GetString(English_Mapping_Table.INVALID_DEFAULT_VALUE);
 				result = false;
 			}
@@ -181,23 +180,23 @@ namespace Database_Generator.Helper
 		/// </summary>
 		public int TypeHexLim(string text, ref string error)
 		{
-			int num = text.IndexOf('-');
-			if (num == -1)
+			int dashPos = text.IndexOf('-');
+			if (dashPos == -1)
 			{
 				error = this.lang.GetString(English_Mapping_Table.INVALID_STRING_8);
 				return 1;
 			}
-			string input = text.Substring(0, num);
-			string input2 = text.Substring(num + 1, text.Length - num - 1);
-			string text2 = Regex.Replace(input, "\\s+", "");
-			string text3 = Regex.Replace(input2, "\\s+", "");
-			if (text2.Length % 2 != 0 || text3.Length % 2 != 0 || text2.Length < HEX_MIN_LEN || text2.Length > HEX_MAX_LEN || text3.Length < HEX_MIN_LEN || text3.Length > HEX_MAX_LEN)
+			string lowerInput = text.Substring(0, dashPos);
+			string upperInput = text.Substring(dashPos + 1, text.Length - dashPos - 1);
+			string lowerHex = Regex.Replace(lowerInput, "\\s+", "");
+			string upperHex = Regex.Replace(upperInput, "\\s+", "");
+			if (lowerHex.Length % 2 != 0 || upperHex.Length % 2 != 0 || lowerHex.Length < HEX_MIN_LEN || lowerHex.Length > HEX_MAX_LEN || upperHex.Length < HEX_MIN_LEN || upperHex.Length > HEX_MAX_LEN)
 			{
 				error = this.lang.GetString(English_Mapping_Table.INVALID_STRING_8);
 				return 1;
 			}
 			string pattern = "^[0-9A-Fa-f]*$";
-			foreach (char c in text2)
+			foreach (char c in lowerHex)
 			{
 				Match match = Regex.Match(c.ToString(), pattern);
 				if (!match.Success)
@@ -206,7 +205,7 @@ namespace Database_Generator.Helper
 					return 1;
 				}
 			}
-			foreach (char c2 in text3)
+			foreach (char c2 in upperHex)
 			{
 				Match match2 = Regex.Match(c2.ToString(), pattern);
 				if (!match2.Success)
@@ -215,9 +214,9 @@ namespace Database_Generator.Helper
 					return 1;
 				}
 			}
-			int num2 = Convert.ToInt32(text2, 16);
-			int num3 = Convert.ToInt32(text3, 16);
-			if (num2 >= num3)
+			int lower = Convert.ToInt32(lowerHex, 16);
+			int upper = Convert.ToInt32(upperHex, 16);
+			if (lower >= upper)
 			{
 				error = this.lang.GetString(English_Mapping_Table.INVALID_CMD_VALUE);
 				return 1;
@@ -242,19 +241,18 @@ namespace Database_Generator.Helper
 					return false;
 				}
 			}
-			bool flag2 = defaultVarStr.Length % 2 != 0 || defaultVarStr.Length < HEX_MIN_LEN || defaultVarStr.Length > HEX_MAX_LEN;
 			bool result;
-			if (flag2)
+			if (defaultVarStr.Length % 2 != 0 || defaultVarStr.Length < HEX_MIN_LEN || defaultVarStr.Length > HEX_MAX_LEN)
 			{
 				errorMessage = this.lang.GetString(English_Mapping_Table.INVALID_DEFAULT_VALUE);
 				result = false;
 			}
 			else
 			{
-				int num = Convert.ToInt32(minStr, 16);
-				int num2 = Convert.ToInt32(maxStr, 16);
-				int num3 = Convert.ToInt32(defaultVarStr, 16);
-				if (num3 < num || num3 > num2)
+				int min = Convert.ToInt32(minStr, 16);
+				int max = Convert.ToInt32(maxStr, 16);
+				int defaultValue = Convert.ToInt32(defaultVarStr, 16);
+				if (defaultValue < min || defaultValue > max)
 				{
 					errorMessage = this.lang.GetString(English_Mapping_Table.INVALID_DEFAULT_VALUE);
 					result = false;
