@@ -21,42 +21,42 @@ namespace Database_Generator.Helper
         /// </summary>
         public static string CmdSpace(string Cmd, string mode)
         {
-            string text = string.Empty;
+            string spaced = string.Empty;
             if (mode == "HEX")
             {
-                int num = 0;
+                int digitCount = 0;
                 Cmd = Cmd.Replace(" ", "");
                 for (int i = 0; i < Cmd.Length; i++)
                 {
-                    string text2 = Cmd.Substring(i, 1);
-                    num++;
-                    if (num != 0 && num % 2 == 0)
+                    string digit = Cmd.Substring(i, 1);
+                    digitCount++;
+                    if (digitCount != 0 && digitCount % 2 == 0)
                     {
-                        text = text + text2 + " ";
-                        num = 0;
+                        spaced = spaced + digit + " ";
+                        digitCount = 0;
                     }
                     else
                     {
-                        text += text2;
+                        spaced += digit;
                     }
                 }
                 // The guard keeps Substring from running on an empty result, as when Cmd held only
                 // spaces.
-                if (!string.IsNullOrEmpty(text))
+                if (!string.IsNullOrEmpty(spaced))
                 {
-                    string text3 = string.Empty;
-                    text3 = text.Substring(text.Length - 1, 1);
-                    if (text3 == " ")
+                    string lastChar = string.Empty;
+                    lastChar = spaced.Substring(spaced.Length - 1, 1);
+                    if (lastChar == " ")
                     {
-                        text = text.Substring(0, text.Length - 1);
+                        spaced = spaced.Substring(0, spaced.Length - 1);
                     }
                 }
             }
             else
             {
-                text = Cmd;
+                spaced = Cmd;
             }
-            return text;
+            return spaced;
         }
 
         public static string TimeConversion(string text, bool IsMS)
@@ -65,29 +65,28 @@ namespace Database_Generator.Helper
             {
                 text = "0";
             }
-            string text2 = string.Empty;
-            bool isMS = IsMS;
-            double num;
-            if (isMS)
+            string result = string.Empty;
+            double value;
+            if (IsMS)
             {
-                num = Convert.ToDouble(text) / 1000.0;
-                text2 = Convert.ToString(num);
+                value = Convert.ToDouble(text) / 1000.0;
+                result = Convert.ToString(value);
             }
             else
             {
                 text = Convert.ToString(Math.Truncate(Convert.ToDouble(text) * 10.0) / 10.0);
-                num = Convert.ToDouble(text) * 1000.0;
-                text2 = Convert.ToString(num);
+                value = Convert.ToDouble(text) * 1000.0;
+                result = Convert.ToString(value);
             }
-            return text2;
+            return result;
         }
 
         public static bool IsCmdValid(string text, string mode)
         {
-            string text2 = "";
-            if (!FormatUtils.IsCmdValid(text, mode, ref text2))
+            string errorMsg = "";
+            if (!FormatUtils.IsCmdValid(text, mode, ref errorMsg))
             {
-                GlobalHelper.ShowWarning(text2, FormStartPosition.CenterScreen);
+                GlobalHelper.ShowWarning(errorMsg, FormStartPosition.CenterScreen);
                 return false;
             }
             return true;
@@ -132,9 +131,8 @@ namespace Database_Generator.Helper
         /// </summary>
         public static bool IsDayValid(string text)
         {
-            bool flag = string.IsNullOrEmpty(text);
             bool result;
-            if (flag)
+            if (string.IsNullOrEmpty(text))
             {
                 result = false;
             }
@@ -143,10 +141,10 @@ namespace Database_Generator.Helper
                 List<int> list = GlobalHelper.FindPos(text, '.');
                 if (list.Count != 0)
                 {
-                    int num = text.IndexOf('.');
-                    string text2 = text.Substring(0, num);
-                    string text3 = text.Substring(num + 1, text.Length - 1 - num);
-                    if (string.IsNullOrEmpty(text2) || string.IsNullOrEmpty(text3))
+                    int dotPos = text.IndexOf('.');
+                    string integerPart = text.Substring(0, dotPos);
+                    string fractionPart = text.Substring(dotPos + 1, text.Length - 1 - dotPos);
+                    if (string.IsNullOrEmpty(integerPart) || string.IsNullOrEmpty(fractionPart))
                     {
                         return false;
                     }

@@ -88,32 +88,32 @@ namespace Database_Generator.Helper
 			// parameters end at the first ')'. Because "function " is optional, calls match as
 			// well as definitions.
 			this.GetFunctionList(scriptContent, REGX_LUA_SCRIPT_VK_FUNCTION, ref resultList);
-			int num = this.CheckParserFunction(resultList, triggerMode);
+			int errorCode = this.CheckParserFunction(resultList, triggerMode);
 			int result;
-			if (num != 0)
+			if (errorCode != 0)
 			{
 				resultList.Clear();
-				result = num;
+				result = errorCode;
 			}
 			else
 			{
-				num = this.CheckDoCommandsFunction(resultList, ref doActionList, ref varList);
-				if (num != 0)
+				errorCode = this.CheckDoCommandsFunction(resultList, ref doActionList, ref varList);
+				if (errorCode != 0)
 				{
 					resultList.Clear();
-					result = num;
+					result = errorCode;
 				}
 				else
 				{
 					// The Lua check runs only after both name checks pass. Its own code is
 					// replaced by -1, and its error text is saved for GetParsingErrorMessage.
-					num = LuaScriptChecker.CheckLuaScript(scriptContent);
-					if (num != 0)
+					errorCode = LuaScriptChecker.CheckLuaScript(scriptContent);
+					if (errorCode != 0)
 					{
 						this.m_luaErrMsg = LuaScriptChecker.GetLastParserErrorTextConst();
-						num = -1;
+						errorCode = -1;
 					}
-					result = num;
+					result = errorCode;
 				}
 			}
 			return result;
@@ -144,7 +144,7 @@ namespace Database_Generator.Helper
 		/// </summary>
 		private int CheckParserFunction(List<FunctionParserResult> resultList, string triggerMode)
 		{
-			int num = 0;
+			int parserCount = 0;
 			int result;
 			foreach (FunctionParserResult functionParserResult in resultList)
 			{
@@ -165,28 +165,28 @@ namespace Database_Generator.Helper
 				}
 				if (functionParserResult.functionName == FUNCTION_NAME_VKPARSER)
 				{
-					num++;
+					parserCount++;
 					if (triggerMode == "independent")
 					{
-						int num2 = 0;
+						int index = 0;
 						// The index is compared with the running count, so a first vk_parser_2
 						// fails with -3.
-						if (!int.TryParse(functionParserResult.functionIndex, out num2) || num2 != num)
+						if (!int.TryParse(functionParserResult.functionIndex, out index) || index != parserCount)
 						{
 							result = -3;
 							return result;
 						}
-						int num3 = 0;
+						int commaCount = 0;
 						string parameters = functionParserResult.parameters;
 						for (int i = 0; i < parameters.Length; i++)
 						{
 							char c = parameters[i];
 							if (c == ',')
 							{
-								num3++;
+								commaCount++;
 							}
 						}
-						if (num3 != 0)
+						if (commaCount != 0)
 						{
 							result = -4;
 							return result;
@@ -204,17 +204,17 @@ namespace Database_Generator.Helper
 							result = -5;
 							return result;
 						}
-						int num4 = 0;
-						string parameters2 = functionParserResult.parameters;
-						for (int j = 0; j < parameters2.Length; j++)
+						int commaCount = 0;
+						string parameters = functionParserResult.parameters;
+						for (int i = 0; i < parameters.Length; i++)
 						{
-							char c2 = parameters2[j];
-							if (c2 == ',')
+							char c = parameters[i];
+							if (c == ',')
 							{
-								num4++;
+								commaCount++;
 							}
 						}
-						if (num4 != 0)
+						if (commaCount != 0)
 						{
 							result = -5;
 							return result;
@@ -227,7 +227,7 @@ namespace Database_Generator.Helper
 					}
 				}
 			}
-			this.m_functionCnt = num;
+			this.m_functionCnt = parserCount;
 			// Zero or several vk_parser matches give -6 in independent mode and -7 otherwise.
 			if (this.m_functionCnt != 1)
 			{
@@ -304,13 +304,13 @@ namespace Database_Generator.Helper
 					result = -13;
 					return result;
 				}
-				int num = 0;
-				if (!int.TryParse(functionParserResult2.functionIndex, out num))
+				int functionIndex = 0;
+				if (!int.TryParse(functionParserResult2.functionIndex, out functionIndex))
 				{
 					result = -13;
 					return result;
 				}
-				functionInfo.m_functionIndex = num;
+				functionInfo.m_functionIndex = functionIndex;
 				doActionList.Add(functionInfo);
 				hashSet2.Add(functionInfo.m_functionIndex);
 				hashSet.Add(functionInfo.m_functionDisplayName);
