@@ -374,7 +374,7 @@ namespace Database_Generator
             serialControl.setTitleEvent += new SerialControl.SetTitleText(SetTitle);
             serialControl.categoryEvent += new SerialControl.IsCategoryChange(IsCategoryChange);
             serialControl.menuStatusEvent += new SerialControl.SetMenuStatus(SettingMenuStatus);
-            serialControl.editShow += new SerialControl.SetEditShow(IsEditShow);
+            serialControl.editShow += new SerialControl.SetEditShow(EnablePageControls);
 
             IRControl.setTitleEvent += new SerialControl.SetTitleText(SetTitle);
             IRControl.menuStatusEvent += new SerialControl.SetMenuStatus(SettingMenuStatus);
@@ -395,7 +395,7 @@ namespace Database_Generator
             ethernetControl.categoryEvent += new SerialControl.IsCategoryChange(IsCategoryChange);
             ethernetControl.getLANTestDataEvent += new SerialControl.GetLANTestingData(GetLanTestingData);
             ethernetControl.menuStatusEvent += new SerialControl.SetMenuStatus(SettingMenuStatus);
-            ethernetControl.editShow += new SerialControl.SetEditShow(IsEditShow);
+            ethernetControl.editShow += new SerialControl.SetEditShow(EnablePageControls);
             ethernetControl.Visible = false;
 
             serialControl.Dock = DockStyle.Fill;
@@ -3887,22 +3887,22 @@ namespace Database_Generator
         /// Turns the page's navigation on or off as a whole: buttons, function boxes and tab
         /// labels. The serial and LAN grids call it through editShow to lock the page.
         /// </summary>
-        public void IsEditShow(bool IsSend)
+        public void EnablePageControls(bool enabled)
         {
-            this.btnSave.Enabled = IsSend;
-            this.btnSaveAs.Enabled = IsSend;
-            this.btnCancel.Enabled = IsSend;
-            this.btnSummary.Enabled = IsSend;
-            this.checkSerial.Enabled = IsSend;
-            this.checkIR.Enabled = IsSend;
-            this.checkDO.Enabled = IsSend;
-            this.checkRelay.Enabled = IsSend;
-            this.checkEthernet.Enabled = IsSend;
-            this.labelSerial.Enabled = IsSend;
-            this.labelIR.Enabled = IsSend;
-            this.labelDO.Enabled = IsSend;
-            this.labelRelay.Enabled = IsSend;
-            this.labelEthernet.Enabled = IsSend;
+            this.btnSave.Enabled = enabled;
+            this.btnSaveAs.Enabled = enabled;
+            this.btnCancel.Enabled = enabled;
+            this.btnSummary.Enabled = enabled;
+            this.checkSerial.Enabled = enabled;
+            this.checkIR.Enabled = enabled;
+            this.checkDO.Enabled = enabled;
+            this.checkRelay.Enabled = enabled;
+            this.checkEthernet.Enabled = enabled;
+            this.labelSerial.Enabled = enabled;
+            this.labelIR.Enabled = enabled;
+            this.labelDO.Enabled = enabled;
+            this.labelRelay.Enabled = enabled;
+            this.labelEthernet.Enabled = enabled;
         }
 
         /// <summary>

@@ -415,8 +415,8 @@ namespace Database_Generator
 		
 		private static void CurrentDomain_UnhandledException(Object sender, UnhandledExceptionEventArgs e)
 		{
-			var appDir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\QUATATO\\DB_Generator", "dbg-crash-dump-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".dmp");
-			using (var s = new FileStream(appDir, FileMode.Create, FileAccess.ReadWrite, FileShare.Write))
+			var dumpPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\QUATATO\\DB_Generator", "dbg-crash-dump-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".dmp");
+			using (var s = new FileStream(dumpPath, FileMode.Create, FileAccess.ReadWrite, FileShare.Write))
 			{
 				MiniDump.Write(s.SafeFileHandle, MiniDump.Option.WithFullMemory, MiniDump.ExceptionInfo.Present);
 			}
@@ -424,8 +424,8 @@ namespace Database_Generator
 		
 		private static void Application_ThreadException(Object sender, ThreadExceptionEventArgs e)
 		{
-			var appDir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\QUATATO\\DB_Generator", "dbg-crash-dump-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".dmp");
-			using (var s = new FileStream(appDir, FileMode.Create, FileAccess.ReadWrite, FileShare.Write))
+			var dumpPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\QUATATO\\DB_Generator", "dbg-crash-dump-" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".dmp");
+			using (var s = new FileStream(dumpPath, FileMode.Create, FileAccess.ReadWrite, FileShare.Write))
 			{
 				MiniDump.Write(s.SafeFileHandle, MiniDump.Option.WithFullMemory, MiniDump.ExceptionInfo.Present);
 			}

@@ -192,7 +192,7 @@ namespace Database_Generator
                 if (!String.IsNullOrEmpty(cmd) && state != 0 && !isStop)
                 {
                     if (!isApplyToAll)
-                        IsLearnThisFunction();
+                        AskOverwriteOrSkip();
                     isLearning = isOverwrite;
                 }
 
@@ -407,7 +407,7 @@ namespace Database_Generator
             }
         }
 
-        public void IsLearnThisFunction()
+        public void AskOverwriteOrSkip()
         {
             this.Invoke(new MethodInvoker(() =>
             {

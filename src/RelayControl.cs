@@ -148,7 +148,7 @@ namespace Database_Generator
         /// float, so "2.50" becomes "Pulse 2.5". Convert.ToSingle throws on text that is not a
         /// number.
         /// </summary>
-        public string SetValue()
+        public string GetCommandText()
         {
             string value = string.Empty;
             switch(combox.SelectedIndex)
@@ -171,7 +171,7 @@ namespace Database_Generator
 
         /// <summary>
         /// Writes both command cells of the current row. action_cmd gets the display text and cmd
-        /// gets the stored text from SetValue. Example: picking Pulse on a row whose cmd is "Open"
+        /// gets the stored text from GetCommandText. Example: picking Pulse on a row whose cmd is "Open"
         /// shows the box, SetComboPulseText finds no pulse value and puts "1" in the box,
         /// action_cmd becomes "Pulse 1 " plus the translated SEC word, and cmd becomes "Pulse 1".
         /// </summary>
@@ -206,7 +206,7 @@ namespace Database_Generator
                 }
                 // cmd is written last on purpose. The pulse branch above must still read the
                 // previous command.
-                dataGridView.Rows[index].Cells["cmd"].Value = this.SetValue();
+                dataGridView.Rows[index].Cells["cmd"].Value = this.GetCommandText();
             }
         }
 
@@ -227,7 +227,7 @@ namespace Database_Generator
         }
 
         /// <summary>
-        /// Reverse of SetValue: any cmd containing "Pulse" selects index 4, and text that matches
+        /// Reverse of GetCommandText: any cmd containing "Pulse" selects index 4, and text that matches
         /// no case leaves the selection unchanged. A change of index raises SelectedIndexChanged,
         /// so Combo_SelectedIndexChanged rewrites the row's command cells as a side effect.
         /// </summary>

@@ -470,7 +470,7 @@ namespace Database_Generator
             if (!isCreateFeedbackForm)
             {
                 feedback.continueEvent += StartTestOneOrAllCommand;
-                feedback.showenable += IsShowAdv;
+                feedback.showenable += EnableGridEditing;
                 isCreateFeedbackForm = true;
             }
             feedback.Hide();

@@ -112,17 +112,17 @@ namespace Database_Generator
         /// Turns every editing label and the grid on or off together, then hands the same flag to
         /// the editShow delegate so the related editor follows the same state.
         /// </summary>
-        public void IsShowAdv(bool IsSend)
+        public void EnableGridEditing(bool enabled)
         {
-            labelHEX.Enabled = IsSend;
-            labelASCII.Enabled = IsSend;
-            labelAdd.Enabled = IsSend;
-            labelCopy.Enabled = IsSend;
-            labelMenu.Enabled = IsSend;
-            labelEnter.Enabled = IsSend;
-            labelDelete.Enabled = IsSend;
-            dataGridView.Enabled = IsSend;
-            editShow.Invoke(IsSend);    
+            labelHEX.Enabled = enabled;
+            labelASCII.Enabled = enabled;
+            labelAdd.Enabled = enabled;
+            labelCopy.Enabled = enabled;
+            labelMenu.Enabled = enabled;
+            labelEnter.Enabled = enabled;
+            labelDelete.Enabled = enabled;
+            dataGridView.Enabled = enabled;
+            editShow.Invoke(enabled);    
         }
            
         /// <summary>

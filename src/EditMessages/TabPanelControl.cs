@@ -154,11 +154,10 @@ namespace Database_Generator.EditMessages
             // in the case of scripts                
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
-                // Rows[i].Index equals i here, so this reads the Content Tag of row i.
-                var sc = (ScriptModel)dataGridView1["Content", dataGridView1.Rows[i].Index].Tag;
+                var sc = (ScriptModel)dataGridView1["Content", i].Tag;
                 if (sc != null)
                 {
-                    sc.name = dataGridView1["ItemName", dataGridView1.Rows[i].Index].EditedFormattedValue.ToString();
+                    sc.name = dataGridView1["ItemName", i].EditedFormattedValue.ToString();
                     scriptList.Add(sc);
                 }
                 else
@@ -179,11 +178,11 @@ namespace Database_Generator.EditMessages
             // in the case of feedbacks
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
-                var sc = (FeedbackModel)dataGridView1["Content", dataGridView1.Rows[i].Index].Tag;
-                if (sc != null)
+                var feedback = (FeedbackModel)dataGridView1["Content", i].Tag;
+                if (feedback != null)
                 {
-                    sc.name = dataGridView1["ItemName", dataGridView1.Rows[i].Index].EditedFormattedValue.ToString();
-                    feedbackList.Add(sc);
+                    feedback.name = dataGridView1["ItemName", i].EditedFormattedValue.ToString();
+                    feedbackList.Add(feedback);
                 }
                 else
                     isSave = false;
