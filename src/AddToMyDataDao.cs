@@ -22,8 +22,7 @@ namespace Database_Generator
                 return 0;
             }
             string sql = @"select version from T_Model_Info where dev_type_id=99999999 and dev_type_name = 'DB_Version' and ctrlTyp = 'QUATATO'";
-            DataTable dt = new DataTable();
-            dt = AccessHelper.ExecuteQuery(AccessHelper.connOtherQuatato, sql);
+            DataTable dt = AccessHelper.ExecuteQuery(AccessHelper.connOtherQuatato, sql);
             AccessHelper.CloseOtherQuatato();
             if (dt.Rows.Count > 0)
             {
@@ -258,8 +257,7 @@ namespace Database_Generator
         public static DataTable QueryDistinctColumn(string columnName)
         {
             string sql = string.Format("select distinct {0} from T_Model_Info ", columnName);
-            DataTable dt = new DataTable();
-            dt = AccessHelper.ExecuteQuery(AccessHelper.connQuatato, sql);
+            DataTable dt = AccessHelper.ExecuteQuery(AccessHelper.connQuatato, sql);
             return dt;
         }
         /// <summary>
@@ -431,9 +429,8 @@ namespace Database_Generator
         {
             string sql;
 
-            sql = sql = String.Format("select distinct {0} from T_Model_Info where {1} > 2000000000 order by {2} asc", Id, Id, Id);
-            DataTable dt = new DataTable();
-            dt = AccessHelper.ExecuteQuery(conn, sql);
+            sql = String.Format("select distinct {0} from T_Model_Info where {1} > 2000000000 order by {2} asc", Id, Id, Id);
+            DataTable dt = AccessHelper.ExecuteQuery(conn, sql);
             int ActionIdAdd = ImportDeviceControl.CUSTOM_START_ID;
             if (dt.Rows.Count > 0)
             {
@@ -460,8 +457,7 @@ namespace Database_Generator
         {
             string sql = string.Format("select {0} from T_Model_Info where {1}=:text", Id, column);
             OleDbParameter[] parameters1 = { new OleDbParameter("text", text ?? string.Empty) };
-            DataTable dt = new DataTable();
-            dt = AccessHelper.ExecuteQuery(AccessHelper.connQuatato, sql, parameters1);
+            DataTable dt = AccessHelper.ExecuteQuery(AccessHelper.connQuatato, sql, parameters1);
             if (dt.Rows.Count > 0)
             {
                 return Convert.ToInt32(dt.Rows[0][Id]);
@@ -476,7 +472,7 @@ namespace Database_Generator
                 }
                 else
                 {
-                    sql = sql = String.Format("select distinct {0} from T_Model_Info where {1} > 2000000000 order by {2} asc", Id, Id, Id);
+                    sql = String.Format("select distinct {0} from T_Model_Info where {1} > 2000000000 order by {2} asc", Id, Id, Id);
                     dt = AccessHelper.ExecuteQuery(conn, sql);
                     int ActionIdAdd = ImportDeviceControl.CUSTOM_START_ID;
                     if (dt.Rows.Count > 0)
@@ -883,8 +879,7 @@ namespace Database_Generator
             String version = string.Empty;
             String sql = @"select version from T_Model_Info where mfr_name=:mfrName and dev_type_name=:devName and model_name=:modelName and source=:fw";
             OleDbParameter[] parameters1 = { new OleDbParameter("mfrName", mfrName), new OleDbParameter("devName", devName), new OleDbParameter("modelName", modelName), new OleDbParameter("fw", fwVersion) };
-            DataTable dt = new DataTable();
-            dt = AccessHelper.ExecuteQuery(AccessHelper.connMy, sql, parameters1);
+            DataTable dt = AccessHelper.ExecuteQuery(AccessHelper.connMy, sql, parameters1);
             if (dt.Rows.Count > 0)
             {
                 version = dt.Rows[0]["version"].ToString();

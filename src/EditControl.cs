@@ -906,8 +906,7 @@ namespace Database_Generator
                 comboCategory.Items.Add(item);
             }
             //brand
-            DataTable dtBrand = new DataTable();
-            dtBrand = AddToMyDataDao.QueryDistinctColumn("mfr_name");
+            DataTable dtBrand = AddToMyDataDao.QueryDistinctColumn("mfr_name");
             foreach (DataRow dr in dtBrand.Rows)
             {
                 comboBrand.Items.Add(dr["mfr_name"].ToString());

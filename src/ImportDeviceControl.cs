@@ -635,8 +635,7 @@ namespace Database_Generator
         {
             if (modelInfoDataTable.Rows.Count > 0)
             {
-                DataTable modelInfoDataTable1 = new DataTable();
-                modelInfoDataTable1 = modelInfoDataTable.Clone();
+                DataTable modelInfoDataTable1 = modelInfoDataTable.Clone();
                 string selectStr = String.Empty;
                 switch (index)
                 {

@@ -153,17 +153,16 @@ namespace Database_Generator.TestCommandSendForm
         {
             int currentTabIndex = tabControlX1.GetSelectedIndex();
             TabPanelControl tpc = tabControlX1.tabPanelCtrlList[currentTabIndex];
-            Control ctrl = (Control)tabControlX1.editAreaCtrlList[currentTabIndex];
+            Control ctrl = tabControlX1.editAreaCtrlList[currentTabIndex];
             
             FeedbackEditArea feedbackEdit = (FeedbackEditArea)ctrl;
             //Save current edit form
             FeedbackModel fd1 = feedbackEdit.GetFeedbackObject();
             tpc.SaveCurrentEditItem(fd1);
-            Control rootCtrl = (Control)tabControlX1.editAreaCtrlList[currentTabIndex];
             FeedbackModel newFeedback = new FeedbackModel();
             newFeedback.name = tpc.GenerateItemName("Feedback");
             tpc.AddRow(newFeedback, true);
-            ((IEditMessageAction)rootCtrl).LoadContent(newFeedback);
+            ((IEditMessageAction)ctrl).LoadContent(newFeedback);
         }
 
         public void SaveCurrentFeedbackModel(object sender, EventArgs e)
@@ -1234,7 +1233,7 @@ namespace Database_Generator.TestCommandSendForm
                     fbModel.name = tpc.GenerateItemName("Feedback");
                     fbModel.message = feedbackGridView.Rows[i].Cells["ReturnMessage"].FormattedValue.ToString().Trim();
                     tpc.AddRow(fbModel, true);
-                    Control ctrl = (Control)tabControlX1.editAreaCtrlList[(int)CommandType.Feedback];
+                    Control ctrl = tabControlX1.editAreaCtrlList[(int)CommandType.Feedback];
                     ((IEditMessageAction)ctrl).LoadContent(fbModel);
                 }
             }
