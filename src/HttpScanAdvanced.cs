@@ -175,7 +175,7 @@ namespace Database_Generator
             }
             // Converts stored milliseconds to seconds with one decimal, e.g. "500" gives "0.5", so
             // the text matches an entry of the comCmd list.
-            comCmd.Text = Convert.ToString((Convert.ToDouble(m_cfgModel.interval) / 1000).ToString("f1"));
+            comCmd.Text = (Convert.ToDouble(m_cfgModel.interval) / 1000).ToString("f1");
             comCmd.Tag = comCmd.Text;
             txtInterval.Text = FormatUtils.TimeConversion(m_cfgModel.kaInterval, true);
             txtInterval.Tag = txtInterval.Text;

@@ -145,8 +145,8 @@ namespace Database_Generator
         {
             // Model values are millisecond strings; "500" becomes 0.5 and then "0.5". Setting Text
             // on the drop-down list selects the matching item.
-            comCmd.Text = Convert.ToString((Convert.ToDouble(m_serialModel.interval) / 1000).ToString("f1"));
-            comboBoxFeebbackTimeout.Text = Convert.ToString((Convert.ToDouble(m_serialModel.feedbackTimeout) / 1000).ToString("f1"));
+            comCmd.Text = (Convert.ToDouble(m_serialModel.interval) / 1000).ToString("f1");
+            comboBoxFeebbackTimeout.Text = (Convert.ToDouble(m_serialModel.feedbackTimeout) / 1000).ToString("f1");
             comboBoxFeebbackTimeout.Tag = comboBoxFeebbackTimeout.Text;
 
             // In ASCII mode the model keeps the command as hex, so it is converted for display

@@ -55,7 +55,7 @@ namespace Database_Generator
                     string res = string.IsNullOrEmpty(actionCmd) ? "" : lang.GetString(English_Mapping_Table.LEARNED);
                     bool isLearnedIR = table.Rows[i]["action_type"].ToString() != IR_LEARN_MODE_MANUAL;
                     dataGridView.Rows.Add(null, table.Rows[i]["action_name"].ToString(), isLearnedIR ? "IR" : FormatUtils.CmdSpace(actionCmd.Replace("\r", "").Replace("\n", ""), "HEX"), actionCmd.Replace("\r", "").Replace("\n", ""), res);
-                    dataGridView.Rows[i].Cells["action_type"].Tag = isLearnedIR ? "" : IR_LEARN_MODE_MANUAL;
+                    dataGridView.Rows[i].Cells["action_type"].Tag = isLearnedIR ? IR_LEARN_MODE_AUTO : IR_LEARN_MODE_MANUAL;
                     dataGridView.Rows[i].Cells["action_type"].ReadOnly = isLearnedIR;
                     dataGridView.Rows[i].Cells["return_message"].Tag = mlObject;
                     dataGridView.Rows[i].Cells["Modified"].Value = needSerialNumber ? SerialControl.COLUMN_STATE.NEED_SERIAL_NUMBER : SerialControl.COLUMN_STATE.LOADED;

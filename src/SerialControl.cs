@@ -398,7 +398,7 @@ namespace Database_Generator
             {
                 dataGridView.Rows[index].Cells["action_type"].Value = inputFunctionNameDlg.AutoLearnMode ? "IR" : IR_LEARN_MODE_AUTO;
                 dataGridView.Rows[index].Cells["action_type"].ReadOnly = inputFunctionNameDlg.AutoLearnMode;
-                dataGridView.Rows[index].Cells["action_type"].Tag = (inputFunctionNameDlg.AutoLearnMode) ? "" : "" + IR_LEARN_MODE_MANUAL;
+                dataGridView.Rows[index].Cells["action_type"].Tag = (inputFunctionNameDlg.AutoLearnMode) ? IR_LEARN_MODE_AUTO : IR_LEARN_MODE_MANUAL;
                 var cell = this.dataGridView.Rows[index].Cells["btnLearn"] as DataGridViewDisableButtonCell;
                 cell.Enabled = inputFunctionNameDlg.AutoLearnMode;
                 cell.TextFont = new System.Drawing.Font("Microsoft Sans Serif", 9); ;

@@ -193,11 +193,11 @@ namespace Database_Generator.AdvancedSettings
             chkWss.Tag = chkWss.Checked;          
 			
             //Delay interval
-            comboDelayInterval.Text = Convert.ToString((Convert.ToDouble(m_cfgModel.interval) / 1000.0).ToString("f1"));
+            comboDelayInterval.Text = (Convert.ToDouble(m_cfgModel.interval) / 1000.0).ToString("f1");
             comboDelayInterval.Tag = comboDelayInterval.Text;
 
             //Keep connection alive
-            txtKeepAliveInv.Text = Convert.ToString((Convert.ToDouble(m_cfgModel.kaInterval) / 1000.0).ToString("f1"));
+            txtKeepAliveInv.Text = (Convert.ToDouble(m_cfgModel.kaInterval) / 1000.0).ToString("f1");
             txtKeepAliveInv.Tag = txtKeepAliveInv.Text;
             txtKeepAliveCmd.Text = (GlobalHelper.HexToASCII(m_cfgModel.kaCmd));
             txtKeepAliveCmd.Tag = txtKeepAliveCmd.Text;
