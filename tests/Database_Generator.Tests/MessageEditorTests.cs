@@ -13,7 +13,8 @@ namespace Database_Generator.Tests
 {
     /// <summary>
     /// The message, script and command editors of the device editor (Listen scripts, HTTP
-    /// parameters, WebSocket commands, feedback), driven as a user would while their modal dialogs are open.
+    /// parameters, WebSocket commands, feedback), driven as a user would while their modal
+    /// dialogs are open.
     /// </summary>
     public class MessageEditorTests
     {
