@@ -1422,11 +1422,13 @@ namespace Database_Generator
         }
 
         /// <summary>
-        /// Callers run on worker threads, so the overlay and visibility changes are marshalled to
-        /// the UI thread; showevent is raised with code 4.
+        /// Ends an import, finished or cancelled: resetting the static flag re-enables Add_Click
+        /// and key handling. Callers run on worker threads, so the overlay and visibility changes
+        /// are marshalled to the UI thread; showevent is raised with code 4.
         /// </summary>
         public void CloseImportStatusBox()
         {
+            isFristAdd = true;
             this.Invoke(new MethodInvoker(() =>
             {
                 cmd.HideOpaqueLayer();
@@ -1760,7 +1762,6 @@ namespace Database_Generator
             {
                 CloseImportStatusBox();
                 ClearTable();
-                isFristAdd = true;
             }
         }
 
@@ -1799,8 +1800,6 @@ namespace Database_Generator
             File.Copy(Program.myLibraryTemp, Program.myLibrary, true);
             File.Delete(Program.myLibraryTemp);
             AccessHelper.OpenMy(Program.myLibrary);
-            // Resetting the static flag re-enables Add_Click and key handling.
-            isFristAdd = true;
             CloseImportStatusBox();
             ClearTable();
         }
@@ -2077,7 +2076,6 @@ namespace Database_Generator
                 {
                     CloseImportStatusBox();
                     ClearTable();
-                    isFristAdd = true;
                 }
                 else
                 {
@@ -2118,7 +2116,6 @@ namespace Database_Generator
                 {
                     CloseImportStatusBox();
                     ClearTable();
-                    isFristAdd = true;
                 }
                 else
                 {
