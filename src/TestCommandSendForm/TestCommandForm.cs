@@ -198,8 +198,8 @@ namespace Database_Generator.TestCommandSendForm
                 GenerateHttpCmdPanel("URI:" + httpConfig.action_name.uri, httpConfig.action_name.uri, httpConfig.action_cmd.command.uri, false); 
                 GenerateHttpCmdPanel("Parameter:" + httpConfig.action_name.param, httpConfig.action_name.param, httpConfig.action_cmd.command.param, false);
                 GenerateHttpCmdPanel("Header:" + httpConfig.action_name.header, httpConfig.action_name.header, httpConfig.action_cmd.command.header, false);
-                // Stored in the field before the body is drawn. CalculateSendCommand,
-                // CreateValueList and the section token counts also read it. GenerateTestCommand
+                // Stored in the field before the body is drawn. CalculateSendCommand and
+                // CreateValueList also read it. When all commands are built, GenerateTestCommand
                 // clears it for the URI, parameter and header sections, so only in the body are
                 // "[" characters neither counted nor replaced while it is true.
                 bJsonFormat = httpConfig.action_cmd.setting.applyJsonFormat;
@@ -843,8 +843,6 @@ namespace Database_Generator.TestCommandSendForm
                 if (!sendAllRadioBtn.Checked)
                 {
                     int skipCount = 0;
-                    // The JSON setting applies to the body only, so it is off for the other sections.
-                    bJsonFormat = false;
                     // Reads the URI's values from the panel controls. skipCount then grows by the
                     // URI's token count, "(" plus "[", so the next section reads
                     // from further on. For example, "/a/(id)/[x]" adds 2.
@@ -852,26 +850,16 @@ namespace Database_Generator.TestCommandSendForm
                     // skip count not count in tabRefText
                     int count = 0;
                     count = GlobalHelper.FindPos(httpConfig.action_cmd.command.uri, '(').Count;
-                    if (!bJsonFormat)
-                    {
-                        count += GlobalHelper.FindPos(httpConfig.action_cmd.command.uri, '[').Count;
-                    }
+                    count += GlobalHelper.FindPos(httpConfig.action_cmd.command.uri, '[').Count;
                     skipCount += count;
                     string paramCmd = GetSendCommand(httpConfig.action_cmd.command.param, ref skipCount, false);
                     count = GlobalHelper.FindPos(httpConfig.action_cmd.command.param, '(').Count;
-                    if (!bJsonFormat)
-                    {
-                        count += GlobalHelper.FindPos(httpConfig.action_cmd.command.param, '[').Count;
-                    }
+                    count += GlobalHelper.FindPos(httpConfig.action_cmd.command.param, '[').Count;
                     skipCount += count;
                     string headerCmd = GetSendCommand(httpConfig.action_cmd.command.header, ref skipCount, false);
                     count = GlobalHelper.FindPos(httpConfig.action_cmd.command.header, '(').Count;
-                    if (!bJsonFormat)
-                    {
-                        count += GlobalHelper.FindPos(httpConfig.action_cmd.command.header, '[').Count;
-                    }
+                    count += GlobalHelper.FindPos(httpConfig.action_cmd.command.header, '[').Count;
                     skipCount += count;
-                    bJsonFormat = httpConfig.action_cmd.setting.applyJsonFormat;
                     string bodyCmd = GetSendCommand(httpConfig.action_cmd.command.body, ref skipCount, httpConfig.action_cmd.setting.applyJsonFormat);
 
                     httpConfig.action_cmd.command.uri = strCmd;
@@ -926,26 +914,17 @@ namespace Database_Generator.TestCommandSendForm
                     // skip count not count in tabRefText
                     int count = 0;
                     count = GlobalHelper.FindPos(httpConfig.action_cmd.command.uri, '(').Count;
-                    if (!bJsonFormat)
-                    {
-                        count += GlobalHelper.FindPos(httpConfig.action_cmd.command.uri, '[').Count;
-                    }
+                    count += GlobalHelper.FindPos(httpConfig.action_cmd.command.uri, '[').Count;
                     comboFilledIndex += count;
                     List<string> tempParamList = CalculateCommandList(httpConfig.action_cmd.command.param, ref comboFilledIndex);
                     // skip count not count in tabRefText
                     count = GlobalHelper.FindPos(httpConfig.action_cmd.command.param, '(').Count;
-                    if (!bJsonFormat)
-                    {
-                        count += GlobalHelper.FindPos(httpConfig.action_cmd.command.param, '[').Count;
-                    }
+                    count += GlobalHelper.FindPos(httpConfig.action_cmd.command.param, '[').Count;
                     comboFilledIndex += count;
                     List<string> tempHeaderList = CalculateCommandList(httpConfig.action_cmd.command.header, ref comboFilledIndex);
                     // skip count not count in tabRefText
                     count = GlobalHelper.FindPos(httpConfig.action_cmd.command.header, '(').Count;
-                    if (!bJsonFormat)
-                    {
-                        count += GlobalHelper.FindPos(httpConfig.action_cmd.command.header, '[').Count;
-                    }
+                    count += GlobalHelper.FindPos(httpConfig.action_cmd.command.header, '[').Count;
                     comboFilledIndex += count;
                     bJsonFormat = httpConfig.action_cmd.setting.applyJsonFormat;
                     List<string> tempBodyList = CalculateCommandList(httpConfig.action_cmd.command.body, ref comboFilledIndex);
