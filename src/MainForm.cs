@@ -56,8 +56,8 @@ namespace Database_Generator
         private Language lang = new Language();
         /// <summary>
         /// Short names, without the localized library word, of the libraries that first filled the
-        /// three recent slots. TranslateUIMultiLanguage rebuilds the slot captions from the slot
-        /// paths.
+        /// three recent slots. Nothing reads them: TranslateUIMultiLanguage rebuilds the slot
+        /// captions from the slot paths.
         /// </summary>
         public string Library1 = String.Empty;
         public string Library2 = String.Empty;
@@ -194,9 +194,6 @@ namespace Database_Generator
                 // Stops here, after a warning, when the chosen file is the one already shown on
                 // the other-library page, or is the own or vendor library.
                 if (IsOpenUsingLibrary(fileName)) return;
-                // Strips the extension to get the name used for the page title and menu caption,
-                // so "Lights.vkd" becomes "Lights".
-                string name = (sfd.SafeFileName).Replace(".vkd", "");
                 // Only one decrypted working copy exists at a time, so the previous copy is
                 // removed before the new file is decrypted onto the same path.
                 if (System.IO.File.Exists(Program.library)) { System.IO.File.Delete(Program.library); }
@@ -273,12 +270,7 @@ namespace Database_Generator
                 // working copy.
                 otherLibraryControl._LibraryPath = fileName;
                 otherLibraryControl.LibraryPath = Program.library;
-                // Names of 35 characters or more are cut to 35 and given "...", so a 40-character
-                // name becomes 38 characters; a name of exactly 35 characters also gets the dots.
-                if (name.Length >= 35)
-                {
-                    name = name.Substring(0, 35) + "...";
-                }
+                string name = GetShortLibraryName(fileName);
                 otherLibraryControl.LibName = name;
                 // The caption for the page title and the menu item adds a space and the localized
                 // word for library to the short name.
@@ -1544,12 +1536,23 @@ namespace Database_Generator
         private string GetSlotCaption(string path)
         {
             if (string.IsNullOrEmpty(path)) return string.Empty;
+            return GetShortLibraryName(path) + " " + lang.GetString(English_Mapping_Table.LIBRARY);
+        }
+
+        /// <summary>
+        /// The name used for the page title and menu caption: the file name without ".vkd", so
+        /// "Lights.vkd" becomes "Lights". Names of 35 characters or more are cut to 35 and given
+        /// "...", so a 40-character name becomes 38 characters; a name of exactly 35 characters
+        /// also gets the dots.
+        /// </summary>
+        private static string GetShortLibraryName(string path)
+        {
             string name = System.IO.Path.GetFileName(path).Replace(".vkd", "");
             if (name.Length >= 35)
             {
                 name = name.Substring(0, 35) + "...";
             }
-            return name + " " + lang.GetString(English_Mapping_Table.LIBRARY);
+            return name;
         }
 
         public void TranslateUI()
