@@ -210,21 +210,15 @@ namespace Database_Generator
         private string parseHttpCmd(int i,ref string actionCfg,ref string actionPar)
         {
             string cmd;
-            HTTPConfigData httpData = (HTTPConfigData) dataGridView.Rows[i].Cells["action_cmd"].Tag;
-            if (httpData == null)
-            {
-                httpData = new HTTPConfigData();
-            }
+            // Works on a copy, so the row's own command is left as it is for a later save.
+            HTTPConfigData rowData = (HTTPConfigData) dataGridView.Rows[i].Cells["action_cmd"].Tag;
+            HTTPConfigData httpData = rowData == null ? new HTTPConfigData() : new HTTPConfigData(rowData);
             bool isJsonFormat = false;
             if (httpData.action_cmd.setting.contenttype == "application/json")
             {
                 isJsonFormat = true;
             }
 
-            string origUri = httpData.action_cmd.command.uri;
-            string origParam = httpData.action_cmd.command.param;
-            string origHeader = httpData.action_cmd.command.header;
-            string origBody = httpData.action_cmd.command.body;
             if (httpData.action_cmd.command.uri.Length > 0)
             {
                 httpData.action_cmd.command.uri = ParseActionCmd(i, httpData.action_cmd.command.uri, ref actionCfg, ref actionPar, isJsonFormat);
@@ -242,10 +236,6 @@ namespace Database_Generator
                 httpData.action_cmd.command.body = ParseActionCmd(i, httpData.action_cmd.command.body, ref actionCfg, ref actionPar, isJsonFormat);
             }
             cmd = httpData.toJsonString("$http");
-            httpData.action_cmd.command.uri = origUri;
-            httpData.action_cmd.command.param = origParam;
-            httpData.action_cmd.command.header = origHeader;
-            httpData.action_cmd.command.body = origBody;
             return cmd;
         }
 
