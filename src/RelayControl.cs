@@ -612,7 +612,7 @@ namespace Database_Generator
                 dataGridView.Rows[rowIndex + 1].Cells["temp"].Value = "";
                 dataGridView.Rows[rowIndex + 1].Cells["cmd"].Value = dataGridView.Rows[rowIndex].Cells["cmd"].Value.ToString();
                 dataGridView.Rows[rowIndex + 1].Cells["Modified"].Value = SerialControl.COLUMN_STATE.NEW;//Modified
-                dataGridView.Rows[rowIndex + 1].Cells["return_message"].Tag = MessageListObject.Create(((DataModel.MessageListObject)dataGridView.Rows[rowIndex].Cells["return_message"].Tag).toJsonString());
+                dataGridView.Rows[rowIndex + 1].Cells["return_message"].Tag = new DataModel.MessageListObject((DataModel.MessageListObject)dataGridView.Rows[rowIndex].Cells["return_message"].Tag);
                 this.ChangeDataGridHighLightRow(rowIndex + 1);
             }
         }
@@ -761,13 +761,8 @@ namespace Database_Generator
             }
             else if (dataGridView.RowCount > 0 && !dataGridView.CurrentCell.IsInEditMode && !textBoxPulse.Focused)
             {
-                // The key code without Shift is cast to a char. Letter keys give uppercase letters,
-                // top-row and keypad digit keys give digits, keys with Ctrl or Alt give none, and a
-                // single character is then checked against the pattern.
-                Keys code = keyData & Keys.KeyCode;
-                if (code >= Keys.NumPad0 && code <= Keys.NumPad9)
-                    code = Keys.D0 + (code - Keys.NumPad0);
-                char input = (keyData & (Keys.Control | Keys.Alt)) == Keys.None ? (char)code : '\0';
+                // The key's character is checked against the pattern.
+                char input = GlobalHelper.SearchKeyChar(keyData);
 
                 string regex = @"^[0-9A-Z]*$";
                 Match match = Regex.Match(input.ToString(), regex);

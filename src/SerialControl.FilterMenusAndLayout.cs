@@ -174,10 +174,7 @@ namespace Database_Generator
             }
             else if (dataGridView.RowCount > 0 && !dataGridView.CurrentCell.IsInEditMode)
             {
-                Keys code = keyData & Keys.KeyCode;
-                if (code >= Keys.NumPad0 && code <= Keys.NumPad9)
-                    code = Keys.D0 + (code - Keys.NumPad0);
-                char key = (keyData & (Keys.Control | Keys.Alt)) == Keys.None ? (char)code : '\0';
+                char key = GlobalHelper.SearchKeyChar(keyData);
                 string pattern = @"^[0-9A-Z]*$";
                 Match m = Regex.Match(key.ToString(), pattern);
                 if (m.Success)
