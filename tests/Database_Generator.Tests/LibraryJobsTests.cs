@@ -215,6 +215,18 @@ namespace Database_Generator.Tests
 
         private List<string> Column(ImportDeviceControl page, string column = "model_name") => fx.Ui(() => Rows(page).Select(r => r.Cells[column].Value.ToString()).ToList());
 
+        /// <summary>Ticks the models, imports them, answers the duplicate question with the
+        /// given button and waits for My Library.</summary>
+        private void ImportAnswering(ImportDeviceControl page, string answer, params string[] models)
+        {
+            Tick(page, models);
+            Tap(page, "btnImport");
+            var question = page.cmd.m_OpaqueLayer.replaceCtrl;
+            fx.Until(() => Find<Label>(question, answer).Visible);
+            Tap(question, answer);
+            fx.Until(() => fx.Form.PageID == "MyData Page" && ImportDeviceControl.isFristAdd);
+        }
+
         private void Tick(ImportDeviceControl page, params string[] models) =>
             fx.Ui(() => Rows(page).ToList().ForEach(r => r.Cells[0].Value = models.Contains((string)r.Cells["model_name"].Value)));
 
@@ -438,12 +450,7 @@ namespace Database_Generator.Tests
         {
             string button = new[] { "labelReplace", "labelKeep", "labelSkip", "lableCancel" }[answer];
             var vendor = Show(1, "quatatoLibraryControl");
-            Tick(vendor, "Dup" + answer, "New" + answer);
-            Tap(vendor, "btnImport");
-            var question = vendor.cmd.m_OpaqueLayer.replaceCtrl;
-            fx.Until(() => Find<Label>(question, button).Visible);
-            Tap(question, button);
-            fx.Until(() => fx.Form.PageID == "MyData Page" && ImportDeviceControl.isFristAdd);
+            ImportAnswering(vendor, button, "Dup" + answer, "New" + answer);
 
             // replaced, kept, kept beside a copy "(2)"; the new device is added each time
             var expected = new[] { answer == 0 ? $"Dup{answer}:UART" : $"Dup{answer}:IR", answer == 1 ? $"Dup{answer}(2):UART" : null, $"New{answer}:UART" };
@@ -460,12 +467,7 @@ namespace Database_Generator.Tests
             Open(fx.Library("Own.vkd", Own + 8, new Dev[] { ("Expo", 2000000001, "Tuner", 2000000001, "Exp-2", 2000000001, "UART", ""),
                 ("Own", 2000000002, "Recorder", 2000000002, "Own-1", 2000000002, "UART", ""), ("Own", 2000000002, "Recorder", 2000000002, "Own-2", 2000000003, "UART", "") }));
             var other = Page("otherLibraryControl");
-            Tick(other, "Exp-2", "Own-1", "Own-2");
-            Tap(other, "btnImport");
-            var question = other.cmd.m_OpaqueLayer.replaceCtrl;
-            fx.Until(() => Find<Label>(question, "labelSkip").Visible);
-            Tap(question, "labelSkip");
-            fx.Until(() => fx.Form.PageID == "MyData Page" && ImportDeviceControl.isFristAdd);
+            ImportAnswering(other, "labelSkip", "Exp-2", "Own-1", "Own-2");
             Assert.Equal(new[] { "Exp-2", "Own-1", "Own-2" }, Models(fx.My, "model_name in ('Exp-2', 'Own-1', 'Own-2')").OrderBy(m => m));
         }
 
@@ -479,12 +481,7 @@ namespace Database_Generator.Tests
                 "UPDATE T_DevCfg SET devCfg = 'cfg=16,Port=80,Keepalive=12' WHERE cfgIndex = '55_16_71_1_16'",
                 "UPDATE T_DevCfg SET devCfg = 'cfg=16,Port=80,Login=12' WHERE cfgIndex = '55_16_72_1_16'"));
             var other = Page("otherLibraryControl");
-            Tick(other, "Theirs", "Lan-1", "Lan-2");
-            Tap(other, "btnImport");
-            var question = other.cmd.m_OpaqueLayer.replaceCtrl;
-            fx.Until(() => Find<Label>(question, "labelReplace").Visible);
-            Tap(question, "labelReplace");
-            fx.Until(() => fx.Form.PageID == "MyData Page" && ImportDeviceControl.isFristAdd);
+            ImportAnswering(other, "labelReplace", "Theirs", "Lan-1", "Lan-2");
             Assert.Equal(new[] { "Mine:UART" }, Query(fx.My, "select model_name, ctrlTyp from T_Model_Info where model_id = 70"));
             Assert.Equal(new[] { "cfg=16,Port=80,Keepalive=", "cfg=16,Port=80,Login=" },
                 Query(fx.My, "select devCfg from T_DevCfg where cfgIndex like '55_16_7%_16' order by cfgIndex").Select(cfg => cfg.TrimEnd("0123456789".ToCharArray())));
