@@ -39,6 +39,10 @@ namespace Database_Generator.AdvancedSettings
         /// write it through this field.
         /// </summary>
         private EthernetCfgModel m_cfgModel;
+        /// <summary>
+        /// The size the rounded region was last built for in Paint.
+        /// </summary>
+        private Size regionSize;
 
         #endregion
 
@@ -204,13 +208,25 @@ namespace Database_Generator.AdvancedSettings
         }
 
         /// <summary>
-        /// Builds a new region on every paint, so the rounded clip always follows the current Width
-        /// and Height.
+        /// Builds a new region when the size differs from the last one built, so the rounded clip
+        /// follows the current Width and Height, and setting Region, which repaints the form, does
+        /// not run again on every paint.
         /// </summary>
         private void WebSocketAdvanced_Paint(object sender, PaintEventArgs e)
         {
+            if (regionSize == Size)
+            {
+                return;
+            }
+            regionSize = Size;
             IntPtr ptr = CreateRoundRectRgn(0, 0, Width, Height, 15, 15);
+            Region oldRegion = Region;
             Region = Region.FromHrgn(ptr);
+            DeleteObject(ptr);
+            if (oldRegion != null)
+            {
+                oldRegion.Dispose();
+            }
         }
 
         [DllImport("Gdi32.dll")]
@@ -307,37 +323,52 @@ namespace Database_Generator.AdvancedSettings
 
         /// <summary>
         /// Assigning the filtered text raises TextChanged again when filtering changed it, and the
-        /// second pass finds nothing to remove. These text handlers raise the change event even
-        /// when the text equals the model.
+        /// second pass finds nothing to remove. These text handlers raise the change event only
+        /// when the text, in the form Save stores it, differs from the model.
         /// </summary>
         private void txtUriPath_TextChanged(object sender, EventArgs e)
         {
             txtUriPath.Text = GlobalHelper.FilterASCII(txtUriPath.Text);
-            notifyAdvancedChangeEvent(true);
+            if (!m_cfgModel.webSocketProperties.uriPath.Equals(txtUriPath.Text.Trim()))
+            {
+                notifyAdvancedChangeEvent(true);
+            }
         }
 
         private void txtSubProtocol_TextChanged(object sender, EventArgs e)
         {
             txtSubProtocol.Text = GlobalHelper.FilterASCII(txtSubProtocol.Text);
-            notifyAdvancedChangeEvent(true);
+            if (!m_cfgModel.webSocketProperties.subProtocol.Equals(txtSubProtocol.Text.Trim()))
+            {
+                notifyAdvancedChangeEvent(true);
+            }
         }       
 
         private void txtExtHeader_TextChanged(object sender, EventArgs e)
         {
             txtExtHeader.Text = GlobalHelper.FilterASCII(txtExtHeader.Text);
-            notifyAdvancedChangeEvent(true);
+            if (!m_cfgModel.webSocketProperties.extHeader.Equals(txtExtHeader.Text))
+            {
+                notifyAdvancedChangeEvent(true);
+            }
         }
 
         private void txtExtension_TextChanged(object sender, EventArgs e)
         {
             txtExtension.Text = GlobalHelper.FilterASCII(txtExtension.Text);
-            notifyAdvancedChangeEvent(true);
+            if (!m_cfgModel.webSocketProperties.extentions.Equals(txtExtension.Text.Trim()))
+            {
+                notifyAdvancedChangeEvent(true);
+            }
         }
 
         private void txtLoginCmd_TextChanged(object sender, EventArgs e)
         {
             txtLoginCmd.Text = GlobalHelper.FilterASCII(txtLoginCmd.Text);
-            notifyAdvancedChangeEvent(true);
+            if (!m_cfgModel.webSocketProperties.loginCmd.Equals(txtLoginCmd.Text))
+            {
+                notifyAdvancedChangeEvent(true);
+            }
         }
 
         /// <summary>

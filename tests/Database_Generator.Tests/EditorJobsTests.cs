@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DataBase_Generator;
+using Database_Generator.AdvancedSettings;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -368,6 +369,17 @@ namespace Database_Generator.Tests
             protocol.SelectedItem = "WEBSOCKET";
             Raise(protocol, "OnSelectionChangeCommitted", EventArgs.Empty);
             Click(Get<Label>(Get<SerialControl>("ethernetControl"), "labelAdd"));
+            Button advanced = Get<Button>(editor.m_ethernetPanel, "btnAdv");
+            Drive<WebSocketAdvanced>(() => advanced.PerformClick(), dialog =>
+            {
+                Get<TextBox>(dialog, "txtUriPath").Text = "/ws";
+                Get<TextBox>(dialog, "txtLoginCmd").Text = "user";
+                Get<Button>(dialog, "btnSave").PerformClick();
+            });
+            // settings opened again and saved unchanged report no change
+            editor.setCfgChanged(false);
+            Drive<WebSocketAdvanced>(() => advanced.PerformClick(), dialog => Get<Button>(dialog, "btnSave").PerformClick());
+            Assert.False(Get<bool>("bValueChanged"));
             Get<Button>("btnSave").PerformClick();
 
             Assert.Equal("", Query("select action_cmd from T_LANAction where action_index = '" + AcmeKey + "_16'").Single()[0]);
