@@ -581,9 +581,11 @@ namespace Database_Generator
             Fpos.AddRange(GlobalHelper.FindPos(text, '('));
             List<int> Epos = GlobalHelper.FindPos(text, ']');
             Epos.AddRange(GlobalHelper.FindPos(text, ')'));
-            // Starts positions are gathered as all '[' first and then all '(', and end positions
-            // the same way with ']' and ')'. Pairs are matched by index and cut from the last
-            // entry back, so strList ends up in reverse and is read back with Count - i - 1.
+            // Start and end positions are sorted into text order, so a '(' group before a '['
+            // group pairs correctly. Pairs are matched by index and cut from the last entry back,
+            // so strList ends up in reverse and is read back with Count - i - 1.
+            Fpos.Sort();
+            Epos.Sort();
             for (int i = Fpos.Count; i > 0; i--)
             {
                 string sTemp = text.Substring(Fpos[i - 1], Epos[i - 1] - Fpos[i - 1] + 1);
@@ -613,9 +615,9 @@ namespace Database_Generator
             List<int> quotecount = GlobalHelper.FindPos(cmd, '\"');
             for (int i = quotecount.Count - 1; i > 0; i -= 2)
             {
-                string t = cmd.Substring(quotecount[i - 1], quotecount[i] - quotecount[i - 1] + 2);
-                if (cmd.Substring(quotecount[i] + 1, 1).Equals("="))
+                if (quotecount[i] + 1 < cmd.Length && cmd.Substring(quotecount[i] + 1, 1).Equals("="))
                 {
+                    string t = cmd.Substring(quotecount[i - 1], quotecount[i] - quotecount[i - 1] + 2);
                     strList.Add(t);
                     string p1 = cmd.Substring(0, quotecount[i - 1]);
                     string p2 = cmd.Substring(quotecount[i] + 2, cmd.Length - quotecount[i] - 2);

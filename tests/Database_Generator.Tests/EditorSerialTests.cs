@@ -168,6 +168,12 @@ namespace Database_Generator.Tests
             Assert.Equal("", view.Rows[1].Cells["errorImage"].ToolTipText);
             Edit(grid, 0, "action_cmd", "IN");
             Assert.Equal(formatError, view.Rows[0].Cells["errorImage"].ToolTipText);
+
+            // a HEX command with its (..) group before its [..] group
+            grid.SetMode("HEX");
+            Edit(grid, 2, "action_cmd", "4C (0A0B) 56 [01,02]");
+            Assert.Equal("", view.Rows[2].Cells["errorImage"].ToolTipText);
+            Assert.Equal("4C (0A0B)56 [01,02]", view.Rows[2].Cells["action_cmd"].Value);
         }
 
         [Theory]
